@@ -18,7 +18,6 @@ using Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint;
 using Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Forms.MainForms;
 using Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Modules;
 using Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Common;
-using Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Messages;
 using Microsoft.Win32;
 
 #endregion

@@ -6,11 +6,7 @@ using System.Drawing;
 using System.Drawing.Printing;
 using System.IO;
 using Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Properties;
-using Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Modules.DOM;
-using Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Modules.Layer;
 using Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Modules.Template;
-using Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Modules.Document;
-using Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Modules.Xml;
 
 namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Common
 {

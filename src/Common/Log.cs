@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.Text;
 using System.Diagnostics;
 using System.Resources;
-using LanguageResources = Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Languages.EasyPrint;
-using Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Resources;
 using System.Security.Permissions;
 
 namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Common
@@ -197,7 +195,7 @@ namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Common
         /// <para>SET CONFIDENTIAL</para>
         /// </summary>
         /// <param name="value"></param>
-        public static void StartPublicMethod(string value)
+        public static void StartPublicMethod(string value = null)
         {
 
         }
@@ -206,17 +204,7 @@ namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Common
         /// <para>SET CONFIDENTIAL</para>
         /// </summary>
         /// <param name="value"></param>
-        public static void EndPublicMethod(string value)
-        {
-
-        }
-
-        /// <summary>
-        /// <para>SET CONFIDENTIAL</para>
-        /// </summary>
-        /// <param name="methodName"></param>
-        /// <param name="value"></param>
-        public static void StartLocalMethod(string methodName, string value)
+        public static void EndPublicMethod(string value = null)
         {
 
         }
@@ -226,7 +214,17 @@ namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Common
         /// </summary>
         /// <param name="methodName"></param>
         /// <param name="value"></param>
-        public static void EndLocalMethod(string methodName, string value)
+        public static void StartLocalMethod(string methodName, string value = null)
+        {
+
+        }
+
+        /// <summary>
+        /// <para>SET CONFIDENTIAL</para>
+        /// </summary>
+        /// <param name="methodName"></param>
+        /// <param name="value"></param>
+        public static void EndLocalMethod(string methodName, string value = null)
         {
 
         }

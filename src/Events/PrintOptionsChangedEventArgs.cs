@@ -13,9 +13,9 @@ namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Events
 	{
 		#region private 変数
 
-		private EP_Effects _effects = null;
-		private EP_PrintLocation _location = null;
-		private EP_PrintLayer _layer = null;
+		private EP_Effects _effects;
+		private EP_PrintLocation _location;
+		private EP_PrintLayer _layer;
 		private bool _isCheckModified = false;
 
 		#endregion

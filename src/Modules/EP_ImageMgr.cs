@@ -7,12 +7,11 @@ using System.Drawing.Imaging;
 using System.Windows.Forms;
 
 using Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Common;
-using Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Common.WIN32API;
+using static Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Common.WIN32API;
 using Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Events;
 using Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Modules.Print;
 using Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Modules.Template;
 using Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Modules.EMFWriter;
-using Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Modules.EPD;
 using Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Forms.PrintPreview;
 
 namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Modules

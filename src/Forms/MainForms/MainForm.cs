@@ -11,7 +11,7 @@ using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Common;
-using Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Common.WIN32API;
+using static Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Common.WIN32API;
 using Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Events;
 using Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Forms.PageOperation;
 using Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Modules;

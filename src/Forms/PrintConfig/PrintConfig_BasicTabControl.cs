@@ -4,9 +4,8 @@ using System.Drawing.Printing;
 using System.Windows.Forms;
 
 using Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Common;
-using Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Common.WIN32API;
+using static Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Common.WIN32API;
 using Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Events;
-using Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Forms.HelpDialog;
 using Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Modules;
 using Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Modules.Template;
 

@@ -13,10 +13,8 @@ using EasyPrintPluginIf;
 
 using Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Common;
 using Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Forms;
-using Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Forms.Common;
 using Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Forms.MainForms;
 using Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Modules.Template;
-using Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Modules.AdvancedFunc;
 using Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Events;
 using Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Properties;
 

@@ -1,18 +1,11 @@
 using System.Windows.Forms;
 using System.Drawing.Printing;
 using Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Common;
-using Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Common.Dialog;
-using Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Modules.Common;
-using Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Modules.Resource;
 using Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Modules.Template;
 using System.Security.Permissions;
 using System.Collections.Generic;
-using Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Common.Print;
 using System.Drawing.Imaging;
 using System.Drawing;
-using Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Common.ControlSystem;
-using Lorvolin.SOLMEVIA.EasyPrint;
-using Lorvolin.SOLMEVIA.ImageUtility;
 namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Modules.Print
 {
     public partial class EP_PrintEngine

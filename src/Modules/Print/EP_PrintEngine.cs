@@ -13,10 +13,7 @@ using Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Common;
 using Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Events;
 using Microsoft.Win32;
 using Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Forms.MainForms;
-using Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Forms.ModalessForms;
-using Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.GDI;
-using Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Common.WIN32API;
-using Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Forms.ModalForms;
+using static Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Common.WIN32API;
 
 namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Modules.Print
 {

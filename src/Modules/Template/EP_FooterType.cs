@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Common;
-using Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.GUIControls;
 using System.Xml;
 using System.IO;
 using System.Text;
