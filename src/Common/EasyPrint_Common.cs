@@ -909,6 +909,11 @@ namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Common
 
         // プリンタに依存するおまけプログラム名
         public static string NeedPlugin = "DefaultFileAccPlugin.dll";
+
+        // 設定変更イベント：プレビューを更新する / しない、テンプレートの変更を確認する
+        public static readonly bool RecommendedUpdate = true;
+        public static readonly bool NotRecommendedUpdate = false;
+        public static readonly bool NotOverwrite = true;
     }
 
     #endregion

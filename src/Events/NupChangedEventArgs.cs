@@ -47,15 +47,15 @@ namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Events
 		{
 			get
 			{
-				// For the portrait sheet layouts the sheet orientation is the opposite of the page
-				// orientation; every other layout keeps the page orientation.
+				// 2-up, 6-up and 8-up turn the sheet against the page orientation; every other
+				// layout keeps the page orientation.
 				bool isLandscape = _pageisLandscape;
 
 				switch (_nup.sheet)
 				{
-					case EP_NupType.EP_SheetType.Portrait_1up:		// 1up 直 立
-					case EP_NupType.EP_SheetType.Portrait_4up:		// 4up 直 立
-					case EP_NupType.EP_SheetType.Portrait_4upup:	// 4up up 横
+					case EP_NupSheetType.Sheet2up:
+					case EP_NupSheetType.Sheet6up:
+					case EP_NupSheetType.Sheet8up:
 						isLandscape = !_pageisLandscape;
 						break;
 				}

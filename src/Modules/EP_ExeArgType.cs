@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Events;
 using Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Properties;
-using Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrintPlugin;
 
 namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Modules
 {

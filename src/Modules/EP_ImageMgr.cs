@@ -13,6 +13,7 @@ using Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Modules.Print;
 using Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Modules.Template;
 using Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Modules.EMFWriter;
 using Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Forms.PrintPreview;
+using PrintPreviewControl = Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Forms.PrintPreview.PrintPreviewControl;
 
 namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Modules
 {

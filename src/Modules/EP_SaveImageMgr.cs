@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Windows.Forms;
 using Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Modules.EMFWriter;
+using Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Modules.Plugins;
 
 using Lorvolin.SOLMEVIA.QNavi.HostFunction.QNaviCommon;
 
@@ -407,7 +408,7 @@ namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Modules
 			Log.StartPublicMethod(null);
 
 			//プラグイン情報の取得
-			FileAccessInfo[] ResExecuteInfoArray = FileAccessInfo.FindPlugins();
+			SaveImagePluginInfo[] ResExecuteInfoArray = SaveImagePluginInfo.FindPlugins().ToArray();
 
 			lock (this)
 			{
@@ -418,7 +419,7 @@ namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Modules
 				for (Int32 i = 0; i < ResExecuteInfoArray.Length; i++)
 				{
 					// The plugin list keeps the same order as FindPlugins returned.
-					this._fileAccessPluginList.Add(ResExecuteInfoArray[i].CreateInstance());
+					this._fileAccessPluginList.Add(ResExecuteInfoArray[i].CreateInstance(null));
 				}
 			}
 
@@ -436,7 +437,7 @@ namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Modules
 			Log.StartPublicMethod(null);
 
 			//プラグイン情報の取得
-			FileAccessInfo[] ResExecuteInfoArray = FileAccessInfo.FindPlugins();
+			SaveImagePluginInfo[] ResExecuteInfoArray = SaveImagePluginInfo.FindPlugins().ToArray();
 
 			lock (this)
 			{

@@ -4,6 +4,7 @@ using System.Windows.Forms;
 using Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Forms.PageOperation;
 using Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Forms.PrintConfig;
 using Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Forms.PrintPreview;
+using PrintPreviewControl = Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Forms.PrintPreview.PrintPreviewControl;
 using Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Modules;
 using Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Properties;
 

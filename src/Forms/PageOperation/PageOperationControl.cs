@@ -151,7 +151,7 @@ namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Forms.PageOperation
         /// <param name="jobid">JobID</param>
         /// <param name="documentname">DocumentName</param>
         /// <param name="pageinfos">ページ情報リスト</param>
-        private void AddPageList(string jobid, string documentname, List<EMFWriter.EPD_EMFWriter_EWI_PAGEINFO> pageinfos)
+        private void AddPageList(string jobid, string documentname, List<Modules.EMFWriter.EPD_EMFWriter_EWI_PAGEINFO> pageinfos)
         {
             // Builds the icon set and rows for one job.
             MethodInvoker ivk;
@@ -223,7 +223,7 @@ namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Forms.PageOperation
 
                     // リストに追加
                     System.Collections.Generic.List<ListViewItem> _addlists = new List<ListViewItem>();
-                    foreach (EMFWriter.EPD_EMFWriter_EWI_PAGEINFO _pageinfo in pageinfos)
+                    foreach (Modules.EMFWriter.EPD_EMFWriter_EWI_PAGEINFO _pageinfo in pageinfos)
                     {
                         int _pageno = (int)_pageinfo.PageNo;
                         System.Text.StringBuilder _nodebuilder = new System.Text.StringBuilder();
@@ -1101,7 +1101,7 @@ namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Forms.PageOperation
 
             string _documentname = e.DocumentName;
             string _jobid = e.JobID;
-            EMFWriter.EPD_EMFWriter_EWI _ewi = e.EWI;
+            Modules.EMFWriter.EPD_EMFWriter_EWI _ewi = e.EWI;
 
             // The sorter is set before rows are added and cleared after the final Sort, so the new
             // batch is ordered by _compare.

@@ -3,7 +3,7 @@ using System.IO;
 using System.Security.Permissions;
 using Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Exceptions;
 using Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Common;
-using Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Common.WIN32API;
+using static Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Common.WIN32API;
 using System.Threading;
 
 namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Modules.EMFWriter

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Common;
-using Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Common.WIN32API;
+using static Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Common.WIN32API;
 using System.Security.Permissions;
 using System.IO;
 

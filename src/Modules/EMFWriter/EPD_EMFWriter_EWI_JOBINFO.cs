@@ -1,7 +1,7 @@
 namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Modules.EMFWriter
 {
     using System;
-    using Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Common.WIN32API;
+    using static Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Common.WIN32API;
     using System.Security.Permissions;
 
     /// <summary>

@@ -9,7 +9,6 @@ using System.Security.Permissions;
 using System.Windows.Forms;
 using Microsoft.Win32;
 
-using EasyPrintPluginIf;
 
 using Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Common;
 using Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Forms;
@@ -39,7 +38,7 @@ namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Modules.Print
             // page uses the single default paper size.
             if (_paperType.IsOriginalPrint)
             {
-                if (_layoutprint == EP_LayoputPrintType.LayoutPrintType_None)
+                if (_layoutprint == EP_LayoputPrintType.None)
                 {
                     // The first image of the page decides the paper size. This assumes the image
                     // manager returns at least one entry for _page.
@@ -675,7 +674,7 @@ namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Modules.Print
                     devmode.SetEP_Template(ref template);
 
                     //拡大・縮小ではない場合
-                    if (template.PrintSetting.layoutprint != EP_LayoputPrintType.LayoutPrintType_None)
+                    if (template.PrintSetting.layoutprint != EP_LayoputPrintType.None)
                     {
                         //カスタム用紙の場合は、サイズをプリンター(EMF)から取得
                         if (template.PrintSetting.paperType.rawkind == 0)

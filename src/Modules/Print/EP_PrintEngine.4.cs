@@ -11,7 +11,6 @@ using Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Modules.EMFWriter;
 using Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Modules.Print;
 using Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Modules.Template;
 using Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Modules.UIFrameWork;
-using Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrintPlugin;
 
 namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Modules.Print
 {

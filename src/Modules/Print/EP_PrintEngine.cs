@@ -520,9 +520,7 @@ namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Modules.Print
                     _watermark.location = e.PrintLocation;
                     _watermark.layer = e.Layer;
                     break;
-                case EP_Effects.UserDefine:
                 case EP_Effects.None:
-                case EP_Effects.Logon:
                 default:
                     // 何もしない
                     break;
@@ -728,9 +726,9 @@ namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Modules.Print
                                 break;
                             // Only 2-up, 6-up and 8-up flip the sheet orientation; every other
                             // N-up count keeps the page orientation.
-                            case EP_NupType.EP_SheetNup.EP_NUP_2:
-                            case EP_NupType.EP_SheetNup.EP_NUP_6:
-                            case EP_NupType.EP_SheetNup.EP_NUP_8:
+                            case EP_NupSheetType.Sheet2up:
+                            case EP_NupSheetType.Sheet6up:
+                            case EP_NupSheetType.Sheet8up:
                                 result ^= true;
                                 break;
                         }
