@@ -479,7 +479,7 @@ namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint
                     if (commmutex.WaitOne(ProcCommWaitTimeOut, false))
                     {
                         IpcClientChannel clientChannel = new IpcClientChannel();
-                        ChannelServices.RegisterChannel(clientChannel, true);
+                        ChannelServices.RegisterChannel(clientChannel, Type.GetType("Mono.Runtime") == null);
 
                         // The loop runs while cnt is at least 0, giving MaxCommErrorRepeatNum + 1
                         // attempts; the exception is logged only on the final failed attempt.
@@ -565,7 +565,8 @@ namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint
             // from incoming calls.
             serverProvider.TypeFilterLevel = TypeFilterLevel.Low;
             _serverChannel = new IpcServerChannel(channelProps, serverProvider);
-            ChannelServices.RegisterChannel(_serverChannel, true);
+            // Mono cannot secure an IPC channel and refuses to register one that asks for it.
+            ChannelServices.RegisterChannel(_serverChannel, Type.GetType("Mono.Runtime") == null);
             _proccom = new EP_ProcCom();
             _proccom.ProcComEvent += new Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Events.EP_ProcComEventHandler(EP_ProcComEventCall);
             // Published only after the handler is attached, so no call can arrive before

@@ -4,7 +4,8 @@
 #  - starts CUPS and adds the two printers: the virtual printer "EMFWriter" (driver "EMFWriter")
 #    and a PDF printer with the CUPS-PDF driver (the supported printer),
 #  - registers the Windows DLL stand-in (libwin32stub.so, see native/) for Mono in ~/.mono/config,
-#  - writes the EMFWriter driver's spool folder value in Mono's registry.
+#  - writes the EMFWriter driver's spool folder value in Mono's registry,
+#  - puts DefaultTemplate.ini where the program reads it at its first start.
 # Usage: stubs/setup.sh [folder of PrintFront.exe and libwin32stub.so]
 set -e
 
@@ -42,3 +43,9 @@ sed -i "s|</configuration>|\
 
 # The EMFWriter driver's registry value (Mono keeps HKLM under /etc/mono/registry)
 csharp -e 'Microsoft.Win32.Registry.LocalMachine.CreateSubKey(@"SOFTWARE\EMFWriter").SetValue("EWSpoolFolder", @"Lorvolin\Lorvolin Easy Print Utility\spool");' >/dev/null
+
+# The installer's default-template file, which the program turns into templates at its first start
+alldata="/usr/share/Lorvolin/Lorvolin Easy Print Utility"
+mkdir -p "$alldata"
+[ -f "$bindir/DefaultTemplate.ini" ] && cp "$bindir/DefaultTemplate.ini" "$alldata/"
+true

@@ -84,6 +84,74 @@ namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Common
             DMORIENT_LANDSCAPE = 2,
         }
 
+        /// <summary>DEVMODE.dmColor</summary>
+        public enum DEVMODE_COLOR : short
+        {
+            DMCOLOR_MONOCHROME = 1,
+            DMCOLOR_COLOR = 2,
+        }
+
+        /// <summary>DEVMODE.dmDuplex</summary>
+        public enum DEVMODE_DUPLEX : short
+        {
+            DMDUP_SIMPLEX = 1,
+            DMDUP_VERTICAL = 2,
+            DMDUP_HORIZONTAL = 3,
+        }
+
+        /// <summary>DEVMODE.dmFields (DM_xxx、値の入っているメンバ)</summary>
+        [Flags]
+        public enum DEVMODE_FIELDS : uint
+        {
+            DM_COPIES = 0x100,
+            DM_DEFAULTSOURCE = 0x200,
+            DM_COLOR = 0x800,
+            DM_DUPLEX = 0x1000,
+            DM_MEDIATYPE = 0x2000000,
+        }
+
+        /// <summary>DEVMODEW のプリンタ用の公開部分(220バイト)。ドライバの拡張部分は dmSize の位置から dmDriverExtra バイト続く</summary>
+        [StructLayout(LayoutKind.Sequential, CharSet = CharSet.Unicode)]
+        public struct DEVMODE
+        {
+            [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 32)]
+            public string dmDeviceName;
+            public ushort dmSpecVersion;
+            public ushort dmDriverVersion;
+            public ushort dmSize;
+            public ushort dmDriverExtra;
+            public DEVMODE_FIELDS dmFields;
+            public DEVMODE_ORIENTATION dmOrientation;
+            public DEVMODE_PAPERSIZE dmPaperSize;
+            public short dmPaperLength;
+            public short dmPaperWidth;
+            public short dmScale;
+            public short dmCopies;
+            public short dmDefaultSource;
+            public short dmPrintQuality;
+            public DEVMODE_COLOR dmColor;
+            public DEVMODE_DUPLEX dmDuplex;
+            public short dmYResolution;
+            public short dmTTOption;
+            public short dmCollate;
+            [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 32)]
+            public string dmFormName;
+            public ushort dmLogPixels;
+            public uint dmBitsPerPel;
+            public uint dmPelsWidth;
+            public uint dmPelsHeight;
+            public uint dmNup;
+            public uint dmDisplayFrequency;
+            public uint dmICMMethod;
+            public uint dmICMIntent;
+            public uint dmMediaType;
+            public uint dmDitherType;
+            public uint dmReserved1;
+            public uint dmReserved2;
+            public uint dmPanningWidth;
+            public uint dmPanningHeight;
+        }
+
         public enum EMR_iType : uint
         {
             EMR_CREATEBRUSHINDIRECT = 39,
@@ -266,6 +334,13 @@ namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Common
         private const uint SHGFI_SMALLICON = 0x000000001;
         private const uint FILE_ATTRIBUTE_NORMAL = 0x00000080;
 
+        /// <summary>DocumentProperties: DEVMODE を出力バッファに書く</summary>
+        public const int DM_OUT_BUFFER = 2;
+        /// <summary>DeviceCapabilities: 用紙種別の名前(1つ64文字)</summary>
+        public const ushort DC_MEDIATYPENAMES = 34;
+        /// <summary>DeviceCapabilities: 用紙種別の番号(DMMEDIA_xxx)</summary>
+        public const ushort DC_MEDIATYPES = 35;
+
         #endregion
 
         #region gdi32
@@ -321,6 +396,9 @@ namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Common
 
         [DllImport("winspool.drv", EntryPoint = "DocumentPropertiesW", CharSet = CharSet.Unicode, SetLastError = true)]
         public static extern int DocumentProperties(IntPtr hWnd, IntPtr hPrinter, string pDeviceName, IntPtr pDevModeOutput, IntPtr pDevModeInput, int fMode);
+
+        [DllImport("winspool.drv", EntryPoint = "DeviceCapabilitiesW", CharSet = CharSet.Unicode, SetLastError = true)]
+        public static extern int DeviceCapabilities(string pDevice, string pPort, ushort fwCapability, IntPtr pOutput, IntPtr pDevMode);
 
         #endregion
 

@@ -196,14 +196,14 @@ namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Modules
 							{
 								if (bJobIDFound)
 								{
-									// This reuses the shared arg without replacing it, so a second
-									// job argument overwrites the entry already added and adds the
-									// same object again.
+									// The stored arg is replaced, as in the exe-name branch, so a
+									// later argument cannot overwrite the job id.
 									arg._argType = EP_ExeArgType.JobName;								
 									arg._value = strSub;
 									
 									_args.Add(arg);
 									_argFlags |= arg._argType;
+									arg = new EP_ExeArg();
 									break;
 								}
 								

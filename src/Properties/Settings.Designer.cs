@@ -251,7 +251,7 @@ namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Properties {
         }
         
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("0.1")]
+        [global::System.Configuration.DefaultSettingValueAttribute("10")]
         public float MiniRatio {
             get {
                 return ((float)(this["MiniRatio"]));
@@ -259,7 +259,7 @@ namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Properties {
         }
         
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("4")]
+        [global::System.Configuration.DefaultSettingValueAttribute("600")]
         public float MAXRatio {
             get {
                 return ((float)(this["MAXRatio"]));

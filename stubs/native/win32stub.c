@@ -1,6 +1,7 @@
 /*
  * Stand-in for the Windows system DLLs that WIN32API calls, for Mono on Linux:
- * winspool.drv (OpenPrinterW, GetPrinterW, ClosePrinter, DocumentPropertiesW) answered from CUPS,
+ * winspool.drv (OpenPrinterW, GetPrinterW, ClosePrinter, DocumentPropertiesW, DeviceCapabilitiesW for
+ * the media types) answered from CUPS,
  * kernel32.dll (GetPrivateProfileStringW/A) reading the INI file,
  * user32.dll (FindWindowW, SendMessageW, PostMessageW, DestroyIcon) and
  * shell32.dll (SHGetFileInfoW) giving a blank libgdiplus icon, which Mono's Icon.FromHandle takes.
@@ -216,6 +217,11 @@ typedef struct {
 #define DM_COLOR 0x800
 #define DM_DUPLEX 0x1000
 #define DM_FORMNAME 0x10000
+#define DM_MEDIATYPE 0x2000000
+#define DC_MEDIATYPENAMES 34
+#define DC_MEDIATYPES 35
+#define DMMEDIA_STANDARD 1
+#define DMMEDIA_USER 256
 
 static const struct { const char *name; int16_t dmpaper; } papers[] = {
 	{ "Letter", 1 }, { "Legal", 5 }, { "Executive", 7 }, { "A3", 8 }, { "A4", 9 },
@@ -276,14 +282,38 @@ BOOL GetPrinterW(void *printer, uint32_t level, uint8_t *buf, uint32_t cb, uint3
 	return cb >= *needed;
 }
 
-/* Copies a UTF-8 string into a fixed WCHAR[32] field, cut to 31 units */
-static void put_name(WCHAR *field, const char *s)
+/* Copies a UTF-8 string into a fixed, zeroed WCHAR[size] field, cut to size - 1 units */
+static void put_name(WCHAR *field, const char *s, size_t size)
 {
 	WCHAR *w;
 	size_t n = to_utf16(s, strlen(s), &w);
 
-	memcpy(field, w, (n < 31 ? n : 31) * sizeof(WCHAR));
+	memcpy(field, w, (n < size - 1 ? n : size - 1) * sizeof(WCHAR));
 	free(w);
+}
+
+/*
+ * Media types: the PPD's MediaType choices, numbered from DMMEDIA_USER as a driver numbers its own;
+ * a printer without them has the standard medium only. Returns the number of the PPD's default
+ * choice (its marks set by ppdMarkDefaults) in *def.
+ */
+static int32_t media_types(ppd_file_t *ppd, int32_t *ids, WCHAR *names, int32_t *def)
+{
+	ppd_option_t *opt = ppd ? ppdFindOption(ppd, "MediaType") : NULL;
+	int32_t i, count = opt ? opt->num_choices : 1;
+
+	*def = DMMEDIA_STANDARD;
+	for (i = 0; i < count; i++) {
+		if (opt && opt->choices[i].marked)
+			*def = DMMEDIA_USER + i;
+		if (ids)
+			ids[i] = opt ? DMMEDIA_USER + i : DMMEDIA_STANDARD;
+		if (names) {
+			memset(names + i * 64, 0, 64 * sizeof(WCHAR));
+			put_name(names + i * 64, opt ? opt->choices[i].text : "Plain Paper", 64);
+		}
+	}
+	return count;
 }
 
 /* Public part from the printer's CUPS defaults (PPD default page size and duplex, colour) */
@@ -296,7 +326,7 @@ static void fill_devmode(DEVMODEW *dm, cups_dest_t *dest)
 	size_t i;
 
 	memset(dm, 0, sizeof *dm);
-	put_name(dm->dmDeviceName, dest->name);
+	put_name(dm->dmDeviceName, dest->name, 32);
 	dm->dmSpecVersion = 0x0401;
 	dm->dmSize = sizeof *dm;
 	dm->dmDriverExtra = driver_extra(dest);
@@ -316,7 +346,7 @@ static void fill_devmode(DEVMODEW *dm, cups_dest_t *dest)
 					dm->dmPaperSize = papers[i].dmpaper;
 			dm->dmPaperWidth = size->width * 254 / 72;
 			dm->dmPaperLength = size->length * 254 / 72;
-			put_name(dm->dmFormName, size->name);
+			put_name(dm->dmFormName, size->name, 32);
 		}
 		duplex = ppdFindMarkedChoice(ppd, "Duplex");
 		if (duplex && !strcmp(duplex->choice, "DuplexNoTumble"))
@@ -324,6 +354,8 @@ static void fill_devmode(DEVMODEW *dm, cups_dest_t *dest)
 		else if (duplex && !strcmp(duplex->choice, "DuplexTumble"))
 			dm->dmDuplex = 3;
 		dm->dmColor = ppd->color_device ? 2 : 1;
+		media_types(ppd, NULL, NULL, (int32_t *)&dm->dmMediaType);
+		dm->dmFields |= DM_MEDIATYPE;
 		ppdClose(ppd);
 	}
 	if (ppdfile)
@@ -355,6 +387,32 @@ int32_t DocumentPropertiesW(void *hwnd, void *printer, const WCHAR *device, DEVM
 		}
 	}
 	if (dest != printer)
+		cupsFreeDests(1, dest);
+	return ret;
+}
+
+/* Only the media types (DC_MEDIATYPES, DC_MEDIATYPENAMES); -1 for any other capability */
+int32_t DeviceCapabilitiesW(const WCHAR *device, const WCHAR *port, uint16_t cap, void *output, void *devmode)
+{
+	char *n = to_utf8(device);
+	cups_dest_t *dest = n ? cupsGetNamedDest(CUPS_HTTP_DEFAULT, n, NULL) : NULL;
+	const char *ppdfile;
+	ppd_file_t *ppd;
+	int32_t ret = -1, def;
+
+	free(n);
+	if (dest && (cap == DC_MEDIATYPES || cap == DC_MEDIATYPENAMES)) {
+		ppdfile = cupsGetPPD(dest->name);
+		ppd = ppdfile ? ppdOpenFile(ppdfile) : NULL;
+		if (ppd)
+			ppdMarkDefaults(ppd);
+		ret = media_types(ppd, cap == DC_MEDIATYPES ? output : NULL, cap == DC_MEDIATYPENAMES ? output : NULL, &def);
+		if (ppd)
+			ppdClose(ppd);
+		if (ppdfile)
+			unlink(ppdfile);
+	}
+	if (dest)
 		cupsFreeDests(1, dest);
 	return ret;
 }

@@ -1849,7 +1849,7 @@ namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Forms.MainForms
                     {
                         foreach (ToolStripItem item in itm)
                         {
-                            tabs[itm.Rank - 1].Focus();
+                            tabs[Array.IndexOf(items, itm)].Focus();
                             item.Select();
                             if (item is ToolStripBetterComboBox)
                             {

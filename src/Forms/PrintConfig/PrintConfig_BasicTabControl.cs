@@ -791,13 +791,14 @@ namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Forms.PrintConfig
             bool modified = false;
 
             // _outputpapers always begins with the blank entry added in ChangeOutputPaperSupport,
-            // so it holds one more item than the printer list it was built from. Example: 5
-            // supported papers give 6 entries. Any other count forces a rebuild.
+            // so it holds one more item than the printer list it was built from, printer paper i
+            // at entry i + 1. Example: 5 supported papers give 6 entries. Any other count forces
+            // a rebuild.
             if (_outputpapers.Count - 1 == papertypes.Count)
             {
                 for (int i = 0; i < papertypes.Count; i++)
                 {
-                    if (_outputpapers[i].rawkind != papertypes[i].rawkind)
+                    if (_outputpapers[i + 1].rawkind != papertypes[i].rawkind)
                     {
                         modified = true;
                         break;

@@ -182,13 +182,13 @@ namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Forms.PrintPreview
             {
                 if (_totalpage > 0)
                 {
-                    // AutoScrollPosition is read as negative offsets but set with positive ones,
-                    // hence the sign flips.
-                    int nVPos = BackPanel.AutoScrollPosition.Y * -1;
-                    BackPanel.AutoScrollPosition = new Point(-BackPanel.AutoScrollPosition.X, (-BackPanel.AutoScrollPosition.Y - iScrollY));
+                    // The offsets are read from the scroll bars, since Mono's AutoScrollPosition
+                    // adds the panel's padding to them; AutoScrollPosition is set with positive ones.
+                    int nVPos = BackPanel.VerticalScroll.Value;
+                    BackPanel.AutoScrollPosition = new Point(BackPanel.HorizontalScroll.Value, (BackPanel.VerticalScroll.Value - iScrollY));
                     // If the position did not move, the view is already at the top or bottom edge.
                     // The wheel then turns the page instead of scrolling.
-                    if (nVPos == (-BackPanel.AutoScrollPosition.Y))
+                    if (nVPos == BackPanel.VerticalScroll.Value)
                     {
                         if (bNext)
                         {
@@ -202,7 +202,7 @@ namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Forms.PrintPreview
                 }
                 else
                 {
-                    BackPanel.AutoScrollPosition = new Point(-BackPanel.AutoScrollPosition.X, (-BackPanel.AutoScrollPosition.Y - iScrollY));
+                    BackPanel.AutoScrollPosition = new Point(BackPanel.HorizontalScroll.Value, (BackPanel.VerticalScroll.Value - iScrollY));
                 }
             }
             else

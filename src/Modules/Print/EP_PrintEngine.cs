@@ -840,10 +840,8 @@ namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Modules.Print
             {
                 Duplex result = System.Drawing.Printing.Duplex.Default;
 
-                // This reads the duplex from the template's print setting, not from the current
-                // job's duplex field, so it can differ from IsDuplex until the template is
-                // updated.
-                switch (_template.PrintSetting.duplex)
+                // The current job's duplex, which DuplexChangedEvent sets, as IsDuplex reads it.
+                switch (_duplex)
                 {
                     case EP_DuplexType.None:
                         result = System.Drawing.Printing.Duplex.Simplex;

@@ -1,0 +1,15 @@
+#!/bin/sh
+# Builds the program and the tests, sets this machine up (stubs/setup.sh) and runs the tests
+# under Mono and Xvfb. Usage: sh test.sh
+set -e
+here=$(cd "$(dirname "$0")" && pwd)
+bin="$here/src/bin/Debug/net48"
+dotnet build "$here/tests/Tests.csproj" -nologo -v q
+sh "$here/stubs/setup.sh" "$bin"
+cp "$HOME/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/"xunit.* "$bin/"
+export APPDATA="${APPDATA:-$HOME/AppData/Roaming}" MONO_IOMAP=all
+# Mono takes the application data folder from XDG_CONFIG_HOME, Windows from APPDATA
+export XDG_CONFIG_HOME="$APPDATA"
+mkdir -p "$APPDATA"
+cd "$bin"
+xvfb-run -a mono xunit.console.exe Tests.dll -noappdomain -parallel none
