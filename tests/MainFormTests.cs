@@ -28,6 +28,17 @@ namespace Tests
             return form;
         }
 
+        /// <summary>Pumps the window's messages until the condition holds (at most 20 s).</summary>
+        public static void WaitFor(System.Func<bool> condition)
+        {
+            for (int i = 0; i < 400 && !condition(); i++)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(50);
+            }
+            Assert.True(condition());
+        }
+
         public static T Field<T>(object owner, string name)
         {
             return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);

@@ -1104,7 +1104,7 @@ namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Forms.MainForms
                         // ADDEOJFunc.
                         if (!_saveImageMgr.IsReady)
                         {
-                            _saveImageMgr.Initialize();
+                            _saveImageMgr.Initialize(this);
                         }
 
                         // Nothing is written unless CanWriteFile accepts the type.
@@ -1209,7 +1209,7 @@ namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Forms.MainForms
             
             if (!_saveImageMgr.IsReady)
             {
-                _saveImageMgr.Initialize();
+                _saveImageMgr.Initialize(this);
             }
 
             EPD_EMFWriter_EOJ emfeoj = new EPD_EMFWriter_EOJ();
