@@ -208,7 +208,8 @@ namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute(@"Print from any application to the printer ""EMFWriter"": the pages appear here, where you can arrange them and print them or save them as a PDF file.")]
+        [global::System.Configuration.DefaultSettingValueAttribute(@"Print from any program to the printer ""EMFWriter"".
+Its pages then open here, to arrange, print or save as PDF.")]
         public string F101_CaptionText {
             get {
                 return ((string)(this["F101_CaptionText"]));

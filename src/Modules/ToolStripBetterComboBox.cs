@@ -360,6 +360,8 @@ namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Modules
         public void UpdateWidth()
         {
             BetterComboBox.UpdateWidth();
+            // Mono's host does not follow its control's new width by itself.
+            this.Width = BetterComboBox.Width;
         }
     }
 }

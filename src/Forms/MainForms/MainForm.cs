@@ -910,6 +910,11 @@ namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Forms.MainForms
 
                 this.ToolBar_Print.Location = new Point(0, 0);
                 this.ToolBar_Printer.Location = new Point(0, 0);
+                // Mono's panel does not push a strip aside from the one it is placed over.
+                if (Type.GetType("Mono.Runtime") != null)
+                {
+                    this.ToolBar_Print.Location = new Point(this.ToolBar_Printer.Right, 0);
+                }
 
                 //
                 // 各画面間でのイベント登録
@@ -989,7 +994,8 @@ namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Forms.MainForms
                 this.Timer_AppEnd.Tick += new EventHandler(Timer_AppEnd_Tick);
 
                 // Controls are limited to the capabilities of the selected printer before the
-                // default template is applied to them.
+                // default template is applied to them; neither counts as a template change.
+                _epengine.IsTemplateChanging = true;
                 this.Control_BasicPrintConfig.ChkDuplexCapability(_epengine.CanDuplex, true, _epengine.Template);
                 this.Control_BasicPrintConfig.ChkOutputPaperListCapability(_epengine.SupportPaperTypes, _epengine.DefaultPaperSize, true, _epengine.Template);
                 this.Control_OutputPrintConfig.ChkMediaTypeListCapability(_epengine.MediaTypeList, true, _epengine.Template);
@@ -998,6 +1004,7 @@ namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Forms.MainForms
 
                 _epengine.SetTemplate(defaulttemplate);
                 ChangeTemplate(defaulttemplate);
+                _epengine.IsTemplateChanging = false;
                 // Applying the default template at startup does not count as a user modification.
                 _epengine.IsModifiedTemplate = false;
 
