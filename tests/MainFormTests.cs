@@ -58,15 +58,58 @@ namespace Tests
         }
 
         [Fact]
+        public void HelpKeyOpensTheHelpOrTellsItCannot()
+        {
+            using (MainForm form = Open())
+            {
+                using (MessageBoxes.Answer())
+                {
+                    Assert.True(Key(form, Keys.F1));
+                }
+                // No viewer is installed here, so the program says it cannot open the help.
+                Assert.Equal(new[] { EasyPrint_Common.MBOX_DisableOpenPDFHelp }, MessageBoxes.Texts);
+            }
+        }
+
+        [Fact]
+        public void ClosingAsksThenSavesTheWindow()
+        {
+            string id = Spool.Job("1\f2");
+            using (MainForm form = Open("PrintFront.exe", "-j:" + id, "-endConv"))
+            {
+                WaitFor(() => Field<Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Modules.Print.EP_PrintEngine>(form, "_epengine").ImageManager.TotalPage == 2);
+                using (MessageBoxes.Answer(DialogResult.Cancel))
+                {
+                    form.Close();
+                }
+                Assert.True(form.Visible);
+                Assert.Equal(new[] { EasyPrint_Common.MBOX_QUITCATION }, MessageBoxes.Texts);
+
+                form.Size = new System.Drawing.Size(900, 700);
+                using (MessageBoxes.Answer())
+                {
+                    form.Close();
+                }
+                Assert.False(form.Visible);
+                Assert.Equal(new System.Drawing.Size(900, 700), MultiLanguage.Default.F102_FormSize);
+                Assert.Equal("PDF", Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Properties.Settings.Default.DefaultPrinterName);
+            }
+        }
+
+        static bool Key(MainForm form, Keys key)
+        {
+            object[] args = { new Message(), key };
+            return (bool)typeof(MainForm).GetMethod("ProcessCmdKey", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, args);
+        }
+
+        [Fact]
         public void InfoShortcutShowsTheVersion()
         {
             using (MainForm form = Open())
             {
-                Message msg = new Message();
-                object[] args = { msg, Keys.I | Keys.Control };
                 using (MessageBoxes.Answer())
                 {
-                    Assert.True((bool)typeof(MainForm).GetMethod("ProcessCmdKey", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, args));
+                    Assert.True(Key(form, Keys.I | Keys.Control));
                 }
                 Assert.Contains("1.0.0", MessageBoxes.Texts[0]);
             }

@@ -81,11 +81,20 @@ namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Common
 
                         // Any failure while opening the help is logged and reported as a help-open
                         // error. The caller never sees an exception.
-                        System.Windows.Forms.Help.ShowHelp(
-                            helpdummycontrol,
-                            path,
-                            System.Windows.Forms.HelpNavigator.Topic,
-                            helptopic);
+                        if (Type.GetType("Mono.Runtime") != null)
+                        {
+                            // Mono's ShowHelp with a navigator does nothing; the desktop's viewer
+                            // opens the file instead.
+                            System.Diagnostics.Process.Start(path);
+                        }
+                        else
+                        {
+                            System.Windows.Forms.Help.ShowHelp(
+                                helpdummycontrol,
+                                path,
+                                System.Windows.Forms.HelpNavigator.Topic,
+                                helptopic);
+                        }
                     }
                     catch (Exception ex)
                     {
