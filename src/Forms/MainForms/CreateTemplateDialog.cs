@@ -91,7 +91,7 @@ namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Forms.MainForms
                                     MessageBoxButtons.OKCancel,
                                     MessageBoxIcon.Asterisk,
                                     MessageBoxDefaultButton.Button1);
-                                _isOverwrite = true;
+                                _isOverwrite = (result == DialogResult.OK);
                             }
                         }
                         if (result == DialogResult.OK)

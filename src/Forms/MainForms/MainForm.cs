@@ -425,6 +425,12 @@ namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Forms.MainForms
         private void Button_Print_ButtonClick(object sender, EventArgs e)
         {
             Log.LocalInfoWriteline("Print_Click");
+            if (Type.GetType("Mono.Runtime") != null)
+            {
+                // Mono keeps the mouse captured by the tool bar until the click returns, so the
+                // printing dialog's Cancel could not be clicked.
+                Button_Print.Owner.Capture = false;
+            }
             this.PrintProc();
         }
 
@@ -652,7 +658,13 @@ namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Forms.MainForms
                         // width as it is.
                         if (!selecttemplate.IsModified)
                         {
+                            // Mono's RemoveAt raises SelectedIndexChanged and moves the selection
+                            // to the item above, where Windows does neither: the flag skips that
+                            // call and the picked template is selected again.
+                            _isCreatedTemplate = true;
                             this.Combobox_SelectTemplate.Items.RemoveAt(0);
+                            this.Combobox_SelectTemplate.SelectedItem = selecttemplate;
+                            _isCreatedTemplate = false;
                             _modifiedtemplate = null;
                         }
                         else
@@ -681,7 +693,8 @@ namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Forms.MainForms
                 }
             }
 
-            if (isSucceed)
+            // Mono raises this with no selection when RemoveAt takes the selected entry.
+            if (isSucceed && this.Combobox_SelectTemplate.SelectedItem != null)
             {
                 this.Combobox_SelectTemplate.UpdateWidth();
             }

@@ -27,7 +27,9 @@ namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Modules.Print
                 result = dlg.ShowDialog();
                 if (result == DialogResult.OK)
                 {
-                    current.TemplateName = dlg.TemplateName;
+                    // The file, and the name in it, is saved under the name with the characters a
+                    // file name cannot hold replaced.
+                    current.TemplateName = EasyPrint_Common.ReplaceFilename(dlg.TemplateName);
                     _template.SetEP_Template(current);
                     _isOverwriteTemplate = dlg.IsOverwrite;
                     _isTemplateModified = false;
