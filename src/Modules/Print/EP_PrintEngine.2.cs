@@ -88,7 +88,18 @@ namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Modules.Print
             e.Graphics.PixelOffsetMode = System.Drawing.Drawing2D.PixelOffsetMode.HighQuality;
             e.Graphics.TextRenderingHint = System.Drawing.Text.TextRenderingHint.AntiAlias;
 
-            DrawSheet(e.Graphics, e.Graphics.VisibleClipBounds, _page, DrawType.Print);
+            RectangleF area = e.Graphics.VisibleClipBounds;
+            if (area.IsEmpty && (Type.GetType("Mono.Runtime") != null))
+            {
+                // Mono's printer Graphics has an empty visible clip, and draws metafiles, fonts and
+                // pens in points whatever the page unit: the area is the whole paper (1/100 inch,
+                // not turned for landscape) in its pixels, and points are scaled to them.
+                SizeF paper = e.PageSettings.Landscape ? new SizeF(e.PageBounds.Height, e.PageBounds.Width) : (SizeF)e.PageBounds.Size;
+                area = new RectangleF(0, 0, paper.Width * e.Graphics.DpiX / 100f, paper.Height * e.Graphics.DpiY / 100f);
+                e.Graphics.PageUnit = GraphicsUnit.Point;
+                e.Graphics.Transform = new Matrix(72f / e.Graphics.DpiX, 0, 0, 72f / e.Graphics.DpiY, 0, 0);
+            }
+            DrawSheet(e.Graphics, area, _page, DrawType.Print);
 
             _page++;
 

@@ -1,6 +1,8 @@
+using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Drawing.Printing;
+using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Common;
 using Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Modules.Template;
@@ -37,10 +39,35 @@ namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Modules.Print
                     break;
                 }
             }
+            if (Type.GetType("Mono.Runtime") == null)
+            {
+                // The media type has no PrinterSettings property: it is set in the DEVMODE, which
+                // Mono does not have.
+                IntPtr hdevmode = _doc.PrinterSettings.GetHdevmode(_doc.DefaultPageSettings);
+                IntPtr pdevmode = WIN32API.GlobalLock(hdevmode);
+                WIN32API.DEVMODE devmode = (WIN32API.DEVMODE)Marshal.PtrToStructure(pdevmode, typeof(WIN32API.DEVMODE));
+                devmode.dmMediaType = (uint)_mediatype;
+                devmode.dmFields |= WIN32API.DEVMODE_FIELDS.DM_MEDIATYPE;
+                Marshal.StructureToPtr(devmode, pdevmode, false);
+                WIN32API.GlobalUnlock(hdevmode);
+                _doc.PrinterSettings.SetHdevmode(hdevmode);
+                WIN32API.GlobalFree(hdevmode);
+            }
+            PaperSize paper = _doc.DefaultPageSettings.PaperSize;
+            if ((Type.GetType("Mono.Runtime") != null) && IsSheetLandscape)
+            {
+                // Mono asks CUPS to turn a landscape job whose pages it has turned already, and
+                // CUPS turns every page after the first once more: printed upright on the paper
+                // turned, the sheets come out as they are. The paper is put back after the print.
+                _doc.DefaultPageSettings.Landscape = false;
+                _doc.DefaultPageSettings.PaperSize = new PaperSize(paper.PaperName, paper.Height, paper.Width);
+            }
             _defaultPaperSize = _doc.DefaultPageSettings.PaperSize;
 
             _page = 1;
             _doc.Print();
+            _doc.DefaultPageSettings.PaperSize = paper;
+            _doc.DefaultPageSettings.Landscape = IsSheetLandscape;
             Log.EndPublicMethod();
         }
 
