@@ -12,4 +12,10 @@ export APPDATA="${APPDATA:-$HOME/AppData/Roaming}" MONO_IOMAP=all
 export XDG_CONFIG_HOME="$APPDATA"
 mkdir -p "$APPDATA"
 cd "$bin"
-xvfb-run -a mono xunit.console.exe Tests.dll -noappdomain -parallel none
+set +e
+xvfb-run -a mono xunit.console.exe Tests.dll -noappdomain -parallel none >test.log 2>&1
+rc=$?
+cat test.log
+sed -n 's/.*Total: \([0-9]*\), Errors: \([0-9]*\), Failed: \([0-9]*\), Skipped: \([0-9]*\).*/\1 \2 \3 \4/p' test.log |
+    { read t e f s && echo "$((t - e - f - s)) passed, $((e + f)) failed, $s skipped"; }
+exit $rc

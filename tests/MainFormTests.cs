@@ -29,7 +29,7 @@ namespace Tests
         }
 
         /// <summary>Pumps the window's messages until the condition holds (at most 20 s).</summary>
-        public static void WaitFor(System.Func<bool> condition)
+        internal static void WaitFor(System.Func<bool> condition)
         {
             for (int i = 0; i < 400 && !condition(); i++)
             {
