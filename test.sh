@@ -11,6 +11,8 @@ export APPDATA="${APPDATA:-$HOME/AppData/Roaming}" MONO_IOMAP=all
 # Mono takes the application data folder from XDG_CONFIG_HOME, Windows from APPDATA
 export XDG_CONFIG_HOME="$APPDATA"
 mkdir -p "$APPDATA"
+# The single-instance hand-over listens in TMPDIR: a private one keeps a running window out of the tests
+export TMPDIR="$(mktemp -d)"
 cd "$bin"
 set +e
 xvfb-run -a mono xunit.console.exe Tests.dll -noappdomain -parallel none >test.log 2>&1

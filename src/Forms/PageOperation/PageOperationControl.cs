@@ -1811,7 +1811,9 @@ namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Forms.PageOperation
             this._isLastItemViewed = false;
             this._deletedpagelist = new LinkedList<ListViewItem>();
             this._cutitemlist = new LinkedList<ListViewItem>();
-            this._compare = new ListViewItemComparer();
+            // Mono's ListView adds an item inserted while a sorter is set at the end, so on Mono
+            // no sorter is set and the inserted pages stay where they are put.
+            this._compare = Type.GetType("Mono.Runtime") == null ? new ListViewItemComparer() : null;
 
             // ページ操作部のリストビューのダブルバッファリング設定(ページリストビューのちらつき問題の対応)
             WIN32API.SetListviewDoubleBuffer(ref ListView_PageOperation);
