@@ -521,7 +521,8 @@ namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Forms.PrintConfig
             this.UpDownButton_Gutter.Name = "UpDownButton_Gutter";
             this.UpDownButton_Gutter.Size = MultiLanguage.Default.F300_SelectGutterSize;
             this.UpDownButton_Gutter.TabIndex = 6;
-            this.UpDownButton_Gutter.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+            // Mono's number box shows no text when it is aligned right.
+            this.UpDownButton_Gutter.TextAlign = (Type.GetType("Mono.Runtime") == null) ? System.Windows.Forms.HorizontalAlignment.Right : System.Windows.Forms.HorizontalAlignment.Left;
             this.UpDownButton_Gutter.ValueChanged += new System.EventHandler(this.UpDownButton_Gutter_ValueChanged);
             //
             // Button_Help

@@ -479,7 +479,8 @@ namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Forms.PrintConfig
 			this.UpDownButton_Copies.Name = "UpDownButton_Copies";
 			this.UpDownButton_Copies.Size = new System.Drawing.Size(144, 19);
 			this.UpDownButton_Copies.TabIndex = 2;
-			this.UpDownButton_Copies.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+			// Mono's number box shows no text when it is aligned right.
+			this.UpDownButton_Copies.TextAlign = (Type.GetType("Mono.Runtime") == null) ? System.Windows.Forms.HorizontalAlignment.Right : System.Windows.Forms.HorizontalAlignment.Left;
 			this.UpDownButton_Copies.Value = new decimal(new int[] {
             1,
             0,

@@ -201,7 +201,8 @@ namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Forms.PrintConfig
 			this.UpDownButton_WatermarkSize.Name = "UpDownButton_WatermarkSize";
 			this.UpDownButton_WatermarkSize.Size = MultiLanguage.Default.F314_SelectSizeSize;
 			this.UpDownButton_WatermarkSize.TabIndex = 12;
-			this.UpDownButton_WatermarkSize.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+			// Mono's number box shows no text when it is aligned right.
+			this.UpDownButton_WatermarkSize.TextAlign = (System.Type.GetType("Mono.Runtime") == null) ? System.Windows.Forms.HorizontalAlignment.Right : System.Windows.Forms.HorizontalAlignment.Left;
 			this.UpDownButton_WatermarkSize.Value = new decimal(new int[] {
 			72,
 			0,
@@ -258,7 +259,8 @@ namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Forms.PrintConfig
 			this.UpDownButton_WatermarkAngle.Name = "UpDownButton_WatermarkAngle";
 			this.UpDownButton_WatermarkAngle.Size = MultiLanguage.Default.F314_SelectAngleSize;
 			this.UpDownButton_WatermarkAngle.TabIndex = 16;
-			this.UpDownButton_WatermarkAngle.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+			// Mono's number box shows no text when it is aligned right.
+			this.UpDownButton_WatermarkAngle.TextAlign = (System.Type.GetType("Mono.Runtime") == null) ? System.Windows.Forms.HorizontalAlignment.Right : System.Windows.Forms.HorizontalAlignment.Left;
 			this.UpDownButton_WatermarkAngle.Value = new decimal(new int[] {
 			45,
 			0,
