@@ -47,8 +47,14 @@ namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Modules.Print
         {
             Log.LocalInfoWriteline("SetTemplate, Template=" + template.TemplateName);
             _template.SetEP_Template(template);
+            TakeSettings(template.PrintSetting);
+        }
 
-            EP_TemplatePrintSettings settings = template.PrintSetting;
+        /// <summary>
+        /// Takes a template's print settings into the current job.
+        /// </summary>
+        private void TakeSettings(EP_TemplatePrintSettings settings)
+        {
             _paperType.SetEP_PaperType(settings.paperType);
             _duplex = settings.duplex;
             _layoutprint = settings.layoutprint;
