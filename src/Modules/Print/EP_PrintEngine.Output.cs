@@ -117,8 +117,8 @@ namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Modules.Print
         }
 
         /// <summary>
-        /// One sheet drawn as an image of the output paper at PDFOUT_DPIX/Y; null past the last
-        /// sheet. The caller owns the image.
+        /// One sheet drawn as an image of its paper at PDFOUT_DPIX/Y; null past the last sheet.
+        /// The caller owns the image.
         /// </summary>
         private Bitmap GetFileOutputImage(int page)
         {
@@ -127,24 +127,10 @@ namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Modules.Print
                 return null;
             }
 
-            PaperSize paperSize = _doc.DefaultPageSettings.PaperSize;
-            if (_paperType.IsOriginalPrint && _layoutprint == EP_LayoputPrintType.None)
-            {
-                EP_ImageMgrPageInfo pageInfo = _imgmgr.GetPageInfos(page, DrawType.FileImage)[0];
-                GetPrinterPaperSize(pageInfo.PaperSize,
-                                    pageInfo.PageInfo.PaperWidth * 100 / 254,
-                                    pageInfo.PageInfo.PaperLength * 100 / 254,
-                                    pageInfo.PageInfo.FormName, out paperSize);
-            }
-
-            float width = paperSize.Width * EasyPrint_Common.PDFOUT_DPIX / 100f;
-            float height = paperSize.Height * EasyPrint_Common.PDFOUT_DPIY / 100f;
-            if (IsSheetLandscape != (width > height))
-            {
-                float swap = width;
-                width = height * EasyPrint_Common.PDFOUT_DPIX / EasyPrint_Common.PDFOUT_DPIY;
-                height = swap * EasyPrint_Common.PDFOUT_DPIY / EasyPrint_Common.PDFOUT_DPIX;
-            }
+            // The sheet's paper as the preview lays it out, in hundredths of an inch.
+            SizeF paper = GetSheetPaperSize(page);
+            float width = paper.Width * EasyPrint_Common.PDFOUT_DPIX / 100f;
+            float height = paper.Height * EasyPrint_Common.PDFOUT_DPIY / 100f;
 
             Bitmap image = new Bitmap((int)width, (int)height);
             image.SetResolution(EasyPrint_Common.PDFOUT_DPIX, EasyPrint_Common.PDFOUT_DPIY);
