@@ -7,7 +7,8 @@ bin="$here/src/bin/Debug/net48"
 dotnet build "$here/tests/Tests.csproj" -nologo -v q
 sh "$here/stubs/setup.sh" "$bin"
 cp "$HOME/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/"xunit.* "$bin/"
-export APPDATA="${APPDATA:-$HOME/AppData/Roaming}" MONO_IOMAP=all
+# A private APPDATA keeps the tests' jobs, templates and settings out of the user's own
+export APPDATA="$(mktemp -d)/AppData/Roaming" MONO_IOMAP=all
 # Mono takes the application data folder from XDG_CONFIG_HOME, Windows from APPDATA
 export XDG_CONFIG_HOME="$APPDATA"
 mkdir -p "$APPDATA"

@@ -454,10 +454,19 @@ namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint
 
             try
             {
+                string url = EasyPrint_Common.IPC_PROTOCOL +
+                             EasyPrint_Common.PROCESS_COMMUNICATION_PORT + "/" +
+                             EasyPrint_Common.PROCESS_COMMUNICATION_URL;
                 // Requests initial ownership of a named mutex; WaitOne(0) failing means another
                 // instance holds it, and this process then acts only as a sender.
                 _mutex = new Mutex(true, "Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint");
                 result = !_mutex.WaitOne(0, false);
+                // Mono shares a named mutex only inside one process: there another instance runs
+                // when its IPC server answers.
+                if (Type.GetType("Mono.Runtime") != null)
+                {
+                    result = IpcServerAnswers(url);
+                }
 
                 if (result)
                 {
@@ -466,9 +475,6 @@ namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint
                     result = true;
 
                     //プロセス間通信
-                    string url = EasyPrint_Common.IPC_PROTOCOL +
-                                 EasyPrint_Common.PROCESS_COMMUNICATION_PORT + "/" +
-                                 EasyPrint_Common.PROCESS_COMMUNICATION_URL;
                     int cnt = MaxCommErrorRepeatNum;
                     bool timeOutFlg = true;
 
@@ -541,6 +547,26 @@ namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint
             }
 
             return result;
+        }
+
+        /// <summary>Whether an instance's IPC server answers at the url.</summary>
+        static bool IpcServerAnswers(string url)
+        {
+            IpcClientChannel probeChannel = new IpcClientChannel();
+            ChannelServices.RegisterChannel(probeChannel, false);
+            try
+            {
+                bool isok = ((EP_ProcCom)Activator.GetObject(typeof(EP_ProcCom), url)).IsOK;
+                return true;
+            }
+            catch (Exception)
+            {
+                return false;
+            }
+            finally
+            {
+                ChannelServices.UnregisterChannel(probeChannel);
+            }
         }
         #endregion /CheckProcessAndSendMessage
 

@@ -220,12 +220,6 @@ namespace Tests
                 ChannelServices.UnregisterChannel(server);
                 server.StartListening(null);
 
-                // Mono shares named mutexes only within a process: a thread holds it for the open window.
-                ManualResetEvent held = new ManualResetEvent(false);
-                Thread owner = new Thread(() => { new Mutex(true, "Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint"); held.Set(); Thread.Sleep(Timeout.Infinite); }) { IsBackground = true };
-                owner.Start();
-                held.WaitOne();
-
                 bool handed = false;
                 Thread start = new Thread(() => handed = (bool)program.GetMethod("CheckProcessAndSendMessage", BindingFlags.NonPublic | BindingFlags.Static)
                     .Invoke(null, new object[] { new EP_ExeArgs(new[] { "-j:" + second, EasyPrint_Common.ENDCONVARGS }) })) { IsBackground = true };

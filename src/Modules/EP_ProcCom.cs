@@ -66,5 +66,14 @@ namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Modules
 
             return _isOK;
         }
+
+        /// <summary>
+        /// No lease: the published object lives as long as the program, which Mono does not take
+        /// from a zero LifetimeServices.LeaseTime.
+        /// </summary>
+        public override object InitializeLifetimeService()
+        {
+            return null;
+        }
     }
 }

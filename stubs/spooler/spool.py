@@ -195,7 +195,8 @@ def main():
     p.add_argument('--orientation', default='portrait', help='portrait|landscape, or a comma list')
     p.add_argument('--title', help='document name (default: the file name)')
     p.add_argument('--job-id', type=int)
-    p.add_argument('--appdata', default=os.environ.get('APPDATA') or os.path.expanduser('~/.config'))
+    # the same default and environment as start.sh, so that the program has one set of folders
+    p.add_argument('--appdata', default=os.environ.get('APPDATA') or os.path.expanduser('~/AppData/Roaming'))
     p.add_argument('--exe', default=os.environ.get('SPOOL_EXE') or os.path.join(
         os.path.dirname(os.path.abspath(__file__)), '../../src/bin/Debug/net48/PrintFront.exe'))
     p.add_argument('--no-start', action='store_true')
@@ -213,7 +214,7 @@ def main():
     jid = spool(args, args.appdata)
     print(jid)
     if not args.no_start:
-        env = dict(os.environ, APPDATA=args.appdata, MONO_IOMAP='all')
+        env = dict(os.environ, APPDATA=args.appdata, XDG_CONFIG_HOME=args.appdata, MONO_IOMAP='all')
         subprocess.Popen(['mono', os.path.abspath(args.exe), '-j:%d' % jid, '-endConv'], env=env,
                          cwd=os.path.dirname(os.path.abspath(args.exe)), start_new_session=True)
 
