@@ -58,16 +58,32 @@ namespace Tests
         }
 
         [Fact]
-        public void HelpKeyOpensTheHelpOrTellsItCannot()
+        public void HelpKeyHandsTheHelpToTheViewer()
         {
-            using (MainForm form = Open())
+            // The desktop's viewer, first on PATH, records the file it is handed.
+            string viewer = System.IO.Path.Combine(System.IO.Path.GetTempPath(), System.IO.Path.GetRandomFileName());
+            System.IO.Directory.CreateDirectory(viewer);
+            string opened = System.IO.Path.Combine(viewer, "opened");
+            System.IO.File.WriteAllText(System.IO.Path.Combine(viewer, "xdg-open"), "#!/bin/sh\necho \"$1\" >\"" + opened + "\"\n");
+            System.Diagnostics.Process.Start("chmod", "+x \"" + viewer + "/xdg-open\"").WaitForExit();
+            string path = System.Environment.GetEnvironmentVariable("PATH");
+            System.Environment.SetEnvironmentVariable("PATH", viewer + ":" + path);
+            try
             {
-                using (MessageBoxes.Answer())
+                using (MainForm form = Open())
                 {
-                    Assert.True(Key(form, Keys.F1));
+                    using (MessageBoxes.Answer())
+                    {
+                        Assert.True(Key(form, Keys.F1));
+                    }
+                    WaitFor(() => System.IO.File.Exists(opened));
+                    Assert.Empty(MessageBoxes.Texts);
                 }
-                // No viewer is installed here, so the program says it cannot open the help.
-                Assert.Equal(new[] { EasyPrint_Common.MBOX_DisableOpenPDFHelp }, MessageBoxes.Texts);
+                Assert.Equal(System.IO.Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, "Help.html"), System.IO.File.ReadAllText(opened).Trim());
+            }
+            finally
+            {
+                System.Environment.SetEnvironmentVariable("PATH", path);
             }
         }
 

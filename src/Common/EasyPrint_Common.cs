@@ -83,9 +83,9 @@ namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Common
                         // error. The caller never sees an exception.
                         if (Type.GetType("Mono.Runtime") != null)
                         {
-                            // Mono's ShowHelp with a navigator does nothing; the desktop's viewer
-                            // opens the file instead.
-                            System.Diagnostics.Process.Start(path);
+                            // Mono's ShowHelp with a navigator does nothing, and Mono's Process.Start
+                            // of a document tries to run it; the desktop's viewer opens the file instead.
+                            System.Diagnostics.Process.Start("xdg-open", "\"" + path + "\"");
                         }
                         else
                         {
