@@ -2,7 +2,9 @@
 # Setup for running the program here (run as root; safe to run again). Stands in for installing
 # the program and its printer drivers on Windows:
 #  - starts CUPS and adds the two printers: the virtual printer "EMFWriter" (driver "EMFWriter")
-#    and a PDF printer with the CUPS-PDF driver (the supported printer),
+#    and a PDF printer with the CUPS-PDF driver (the supported printer), made able to print both
+#    sides as the supported printers are: its PPD gets a Duplex option, which Mono reads from the
+#    queue's options (cups-pdf itself writes the sides in order),
 #  - registers the Windows DLL stand-in (libwin32stub.so, see native/) for Mono in ~/.mono/config,
 #  - writes the EMFWriter driver's spool folder value in Mono's registry,
 #  - puts DefaultTemplate.ini where the program reads it at its first start.
@@ -26,8 +28,18 @@ ppd=/usr/share/ppd/cups-pdf/CUPS-PDF_opt.ppd
 emfppd=$(mktemp)
 sed -e 's/^\*NickName:.*/*NickName: "EMFWriter"/' -e 's/^\*ShortNickName:.*/*ShortNickName: "EMFWriter"/' "$ppd" >"$emfppd"
 lpadmin -p EMFWriter -E -v cups-pdf:/ -P "$emfppd"
-lpadmin -p PDF -E -v cups-pdf:/ -P "$ppd"
-rm -f "$emfppd"
+pdfppd=$(mktemp)
+sed '/^\*OpenGroup: General/a\
+*OpenUI *Duplex/2-Sided Printing: PickOne\
+*OrderDependency: 10 AnySetup *Duplex\
+*DefaultDuplex: None\
+*Duplex None/Off: "<</Duplex false>>setpagedevice"\
+*Duplex DuplexNoTumble/Long Edge: "<</Duplex true/Tumble false>>setpagedevice"\
+*Duplex DuplexTumble/Short Edge: "<</Duplex true/Tumble true>>setpagedevice"\
+*CloseUI: *Duplex' "$ppd" >"$pdfppd"
+lpadmin -p PDF -E -v cups-pdf:/ -P "$pdfppd"
+lpoptions -p PDF -o Duplex=None >/dev/null
+rm -f "$emfppd" "$pdfppd"
 
 # Mono: the Windows DLLs resolve to the stand-in
 mkdir -p "$HOME/.mono"

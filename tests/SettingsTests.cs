@@ -96,7 +96,7 @@ namespace Tests
             {
                 EP_PrintEngine engine = Field<EP_PrintEngine>(form, "_epengine");
                 PrintConfig_BasicTabControl basic = Field<PrintConfig_BasicTabControl>(form, "Control_BasicPrintConfig");
-                basic.ChkDuplexCapability(true, true, engine.Template);     // as for a duplex printer
+                Assert.True(Field<RadioButton>(basic, "RButton_Booklet").Enabled);     // the PDF printer can duplex
                 ComboBox duplex = Field<ComboBox>(basic, "ComboBox_SelectDuplex");
 
                 duplex.SelectedIndex = 1;
