@@ -538,6 +538,11 @@ namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Forms.PrintPreview
             SetOutputPage(_outputpage, _totalpage);
             // 入力禁止モードをセット
             Textbox_SheetNo.Control.ImeMode = ImeMode.Disable;
+            // Mono lays the box out at its text box's preferred size, the width of its text.
+            if (Type.GetType("Mono.Runtime") != null)
+            {
+                Textbox_SheetNo.Control.MinimumSize = Textbox_SheetNo.Size;
+            }
             this.MouseWheel += new MouseEventHandler(this.LayoutImage_MouseWheel);
             this.LayoutImage.MouseClick += new MouseEventHandler(this.LayoutImage_MouseClick); //User Feedback ターゲット:Escキーでフォーカスがおかしい
             this.LayoutImage.Paint += new PaintEventHandler(this.LayoutImage_Paint);
