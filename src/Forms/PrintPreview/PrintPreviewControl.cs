@@ -541,7 +541,7 @@ namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Forms.PrintPreview
             // Mono lays the box out at its text box's preferred size, the width of its text.
             if (Type.GetType("Mono.Runtime") != null)
             {
-                Textbox_SheetNo.Control.MinimumSize = Textbox_SheetNo.Size;
+                Textbox_SheetNo.Control.MinimumSize = MultiLanguage.Default.F400_SheetNoTextBoxSize;
             }
             this.MouseWheel += new MouseEventHandler(this.LayoutImage_MouseWheel);
             this.LayoutImage.MouseClick += new MouseEventHandler(this.LayoutImage_MouseClick); //User Feedback ターゲット:Escキーでフォーカスがおかしい
