@@ -518,13 +518,18 @@ namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint
                             }
                             Thread.Sleep(CommErrorSleepTime);
                         }
+                        // The mutex was acquired, so it is released even when no attempt succeeded.
+                        if (timeOutFlg)
+                        {
+                            commmutex.ReleaseMutex();
+                        }
                     }
 
                     if (timeOutFlg)
                     {
                         Log.FatalMSG("EP_ProcCom Time Out");
-                        // The handle is dropped without ReleaseMutex on timeout, so the release
-                        // below is skipped on that path.
+                        // The handle is dropped without another ReleaseMutex on timeout: an acquired
+                        // mutex was released above, and one not acquired has nothing to release.
                         commmutex = null;	//リリースしない
                         MessageBox.Show(EasyPrint_Common.MBOX_ProcessCommunicationError, EasyPrint_Common.STRING_AppTitle, MessageBoxButtons.OK, MessageBoxIcon.Information);
                     }

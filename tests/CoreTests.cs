@@ -1,4 +1,10 @@
 using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Threading.Tasks;
+using System.Windows.Forms;
+using System.Xml;
 using Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Common;
 using Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Modules;
 using Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Modules.EMFWriter;
@@ -16,6 +22,9 @@ namespace Tests
             Assert.True(args.HasJobArgs);
             Assert.True(args.HasEndConvArgs);
             Assert.Equal("17", args.JobID);
+
+            args = new EP_ExeArgs(new[] { "-j:18", Path.GetFileName(Application.ExecutablePath) });     // the exe name after the job
+            Assert.Equal("18", args.JobID);
         }
 
         [Fact]
@@ -43,6 +52,18 @@ namespace Tests
         }
 
         [Fact]
+        public void JobEndFileIsWaitedForUntilItsRecordIsWritten()
+        {
+            byte[] whole = File.ReadAllBytes(EasyPrint_Common.SPOOLDIR + Spool.Job("one") + EasyPrint_Common.EPD_EOJExt);
+            string file = Path.GetTempFileName();
+            File.WriteAllBytes(file, whole.Take(8).ToArray());      // the signature and version so far
+            Task<bool> check = Task.Run(() => new EPD_EMFWriter_EOJ().chkFile(file));
+            Thread.Sleep(300);
+            File.WriteAllBytes(file, whole);
+            Assert.True(check.Result);
+        }
+
+        [Fact]
         public void TemplateRoundTrip()
         {
             EP_Template template = new EP_Template();
@@ -55,11 +76,31 @@ namespace Tests
             Assert.Equal("RoundTrip", read.TemplateName);
             Assert.Equal(EP_NupSheetType.Sheet4up, read.PrintSetting.nup.NupSheet);
             Assert.Equal(3, read.PrintSetting.copies);
+
+            template.PrintSetting.copies = 4;
+            template.PrintSetting.layoutprint = (EP_LayoputPrintType)99;       // a value the serializer refuses
+            EP_Template.SaveTemplate("RoundTrip", template);
+            read = EP_Template.getTemplate(EasyPrint_Common.TEMPLATEDIR + "RoundTrip" + EasyPrint_Common.EP_TemplateExt);
+            Assert.Equal(3, read.PrintSetting.copies);      // the failed save kept the file
             using (MessageBoxes.Answer())
             {
                 EP_Template.DelTemplate(read);
             }
             Assert.False(EP_Template.IsExistTemplate(read));
+        }
+
+        [Fact]
+        public void TemplateWithoutPrintSettingsIsInvalid()
+        {
+            string path = EasyPrint_Common.TEMPLATEDIR + "NoSettings" + EasyPrint_Common.EP_TemplateExt;
+            EP_Template.SaveTemplate("NoSettings", new EP_Template());
+            XmlDocument xml = new XmlDocument();
+            xml.LoadXml(File.ReadAllText(path));
+            xml.DocumentElement.RemoveChild(xml.DocumentElement["PrintSettings"]);
+            File.WriteAllText(path, xml.OuterXml);
+            EP_Template read = EP_Template.getTemplate(path);
+            File.Delete(path);
+            Assert.False((bool)typeof(EP_Template).GetMethod("chkIsValid", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(read, null));
         }
     }
 }

@@ -52,6 +52,7 @@ namespace Tests
                 Assert.Equal(new[] { MultiLanguage.Default.F101_FormText }, MessageBoxes.Texts);
                 ToolStripBetterComboBox printers = Field<ToolStripBetterComboBox>(form, "Combobox_SelectPrinter");
                 Assert.Contains("PDF", printers.Items.Cast<object>());
+                printers.SelectedIndex = -1;        // with no printer chosen the box still sizes itself
                 Assert.NotEmpty(Field<ToolStripBetterComboBox>(form, "Combobox_SelectTemplate").Items);
                 Assert.Equal(4, Field<TabControl>(form, "TabControl_PrintConfig").TabCount);
             }

@@ -274,10 +274,8 @@ namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Common
             {
                 if (sb.Length < count)
                 {
-                    // The bound is re-evaluated after each append while sb.Length grows, so one
-                    // call adds only about half the missing spaces; from empty with count 10 it
-                    // adds 5.
-                    for (int i = 0; i < (count - sb.Length); i++)
+                    // The number missing is taken once, before sb.Length starts to grow.
+                    for (int i = count - sb.Length; i > 0; i--)
                     {
                         sb.Append(" ");
                     }
@@ -285,10 +283,8 @@ namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Common
                 else if (sb.Length > count)
                 {
                     //先頭から削除していく
-                    for (int i = 0; i < sb.Length - count; i++)
+                    for (int i = sb.Length - count; i > 0; i--)
                     {
-                        // Same shrinking bound: from 10 spaces with count 0, one call removes 5,
-                        // so the result can be longer than count.
                         if (sb.Length > 0)
                         {
                             sb.Remove(0, 1);

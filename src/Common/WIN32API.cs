@@ -361,6 +361,9 @@ namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Common
         public static extern bool DeleteObject(IntPtr hObject);
 
         [DllImport("gdi32.dll")]
+        public static extern bool DeleteDC(IntPtr hdc);
+
+        [DllImport("gdi32.dll")]
         public static extern int SetDIBits(IntPtr hdc, IntPtr hbmp, uint uStartScan, uint cScanLines, IntPtr lpvBits, IntPtr lpbmi, uint fuColorUse);
 
         [DllImport("gdi32.dll")]

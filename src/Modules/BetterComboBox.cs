@@ -62,8 +62,8 @@ namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Modules
 
             // スペースが入った分ちょっと広げておく
             float temp = 0;
-            // Needs a selected item: a null SelectedItem throws NullReferenceException.
-            temp = sender.MeasureString(SelectedItem.ToString(), Font).Width;
+            // With no selected item the text is empty, so the box takes MINWIDTH.
+            temp = sender.MeasureString(Convert.ToString(SelectedItem), Font).Width;
             // Adds 30 px of padding. For example, a measured width of 120.4 becomes 150.4, which
             // rounds to 150. Decimal rounding goes to even, so 150.5 also gives 150.
             temp += 30;
@@ -126,10 +126,11 @@ namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Modules
                 // comboboxのwidth変更
                 if (newwidth > initialDropDownWidth)
                 {
-                    // Widens both the list and the box, but only when the new width is above
-                    // MINWIDTH and above the initial width. Otherwise neither value shrinks.
+                    // Widens both the list and the box (the box no wider than MAXWIDTH), but only
+                    // when the new width is above MINWIDTH and above the initial width. Otherwise
+                    // neither value shrinks.
                     DropDownWidth = newwidth;
-                    this.Width = newwidth;
+                    this.Width = Math.Min(newwidth, MAXWIDTH);
                 }
             }
             else

@@ -106,9 +106,9 @@ namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Modules
 					string file = Path.Combine(_eoj.JobFolder, _ewi.PageInfos[page - 1].EmfFile);
 					using (FileStream fs = new FileStream(file, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
 					{
-						// The stream is closed when the using block ends while the Metafile keeps
-						// using it.
-						image = new Metafile(fs);
+						// The Metafile reads its stream for as long as it lives, so it is given a
+						// copy in memory rather than the file stream closed below.
+						image = new Metafile(CopyToMemory(fs));
 					}
 				}
 			}
@@ -128,15 +128,27 @@ namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Modules
 					string file = Path.Combine(_eoj.JobFolder, _ewi.PageInfos[page - 1].EmfFile);
 					using (FileStream fs = new FileStream(file, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
 					{
-						image = new Metafile(fs);
+						image = new Metafile(CopyToMemory(fs));
 					}
 
 					// Must be set before EnumerateMetafile, because the callback plays records
 					// into _tempemf.
 					_tempemf = image;
 					g.EnumerateMetafile(image, destarea, _emffunc);
+					image.Dispose();
 				}
 			}
+		}
+
+		/// <summary>
+		/// Copies the stream into memory, positioned at its start.
+		/// </summary>
+		private static MemoryStream CopyToMemory(Stream stream)
+		{
+			MemoryStream ret = new MemoryStream();
+			stream.CopyTo(ret);
+			ret.Position = 0;
+			return ret;
 		}
 
 		/// <summary>

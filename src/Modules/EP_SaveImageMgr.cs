@@ -514,10 +514,13 @@ namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Modules
 			List<IFileAccess> plugins = GetWriteFileAccPlugin(allSaveTypes);
 
 			string tmp = string.Empty;
+			// The plugin of each filter, in filter order, since a plugin may offer several.
+			List<IFileAccess> filterPlugins = new List<IFileAccess>();
 			foreach (IFileAccess ter in plugins)
 			{
 				foreach (FileFilter file in ter.SaveFileFilters)
 				{
+					filterPlugins.Add(ter);
 					// The separator goes only between filters, so the string never starts with
 					// one.
 					if (0 != tmp.Length)
@@ -537,10 +540,9 @@ namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Modules
 			if (DialogResult.OK == _saveFileDialog.ShowDialog())
 			{
 				saveFileName = _saveFileDialog.FileName;
-				// FilterIndex is 1-based, so subtracting one turns it into a list index. It is
-				// used directly against the plugin list, and the filter string above is built in
-				// that same plugin order.
-				this._fileAccPlugin = plugins[_saveFileDialog.FilterIndex - 1];
+				// FilterIndex is 1-based, so subtracting one turns it into an index into the
+				// filters, which were built above in filterPlugins' order.
+				this._fileAccPlugin = filterPlugins[_saveFileDialog.FilterIndex - 1];
 
 				ret = DialogResult.OK;
 			}

@@ -289,8 +289,8 @@ namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Modules.EMFWriter
 			// ファイルの状態をみて、書込中だったら書込みが終わるまで待つ
 			bool ret = false;
 
-			// Retries every 100 ms while the file does not yet contain a signature, with no limit;
-			// any other exception propagates.
+			// Retries every 100 ms while the file does not yet contain a signature or the whole
+			// job record, with no limit; any other exception propagates.
 			while (true)
 			{
 				try
@@ -308,6 +308,12 @@ namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Modules.EMFWriter
 					Thread.Sleep(100);
 					continue;
 
+				}
+				catch (EndOfStreamException)
+				{
+					// Still being written: the file ends inside the job record.
+					Thread.Sleep(100);
+					continue;
 				}
 				catch
 				{

@@ -437,10 +437,10 @@ namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Modules.Print
                 // deleted. Because CreatePatternBrush has already been called, the brush does not
                 // depend on dstBmp staying alive.
                 WIN32API.DeleteObject(WIN32API.SelectObject(dstDC, dstBmpOld));
-                WIN32API.DeleteObject(dstDC);
+                WIN32API.DeleteDC(dstDC);
 
                 WIN32API.DeleteObject(WIN32API.SelectObject(srcDC, srcBmpOld));
-                WIN32API.DeleteObject(srcDC);
+                WIN32API.DeleteDC(srcDC);
             }
             catch (Exception e)
             {
@@ -618,10 +618,10 @@ namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Modules.Print
                 Marshal.Copy(converterdTables, 0, lpHandletable, (int)nHandles);
 
                 WIN32API.DeleteObject(WIN32API.SelectObject(dstDC, dstBmpOld));
-                WIN32API.DeleteObject(dstDC);
+                WIN32API.DeleteDC(dstDC);
 
                 WIN32API.DeleteObject(WIN32API.SelectObject(srcDC, srcBmpOld));
-                WIN32API.DeleteObject(srcDC);
+                WIN32API.DeleteDC(srcDC);
             }
             catch (Exception e)
             {

@@ -259,12 +259,12 @@ namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Modules.Template
         }
 
         /// <summary>
-        /// Returns a default preset, not null, for files with another extension, so getFootersDir
-        /// lists those too. Returns null when a matching file fails to parse.
+        /// Returns null, so getFootersDir skips it, for files with another extension and when a
+        /// matching file fails to parse.
         /// </summary>
         private static EP_FooterType ReadFooterFile(System.IO.FileInfo file, XmlSerializer serializer)
         {
-            EP_FooterType footer = new EP_FooterType();
+            EP_FooterType footer = null;
 
             // The extension compare is case-sensitive, so an upper-case extension is treated as a
             // foreign file.

@@ -259,12 +259,12 @@ namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Modules.Template
         }
 
         /// <summary>
-        /// Returns a default preset, not null, for files with another extension, so getHeadersDir
-        /// lists those too. Returns null when a matching file fails to parse.
+        /// Returns null, so getHeadersDir skips it, for files with another extension and when a
+        /// matching file fails to parse.
         /// </summary>
         private static EP_HeaderType ReadHeaderFile(System.IO.FileInfo file, XmlSerializer serializer)
         {
-            EP_HeaderType header = new EP_HeaderType();
+            EP_HeaderType header = null;
 
             // The extension compare is case-sensitive, so an upper-case extension is treated as a
             // foreign file.

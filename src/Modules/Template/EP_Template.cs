@@ -783,10 +783,9 @@ namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Modules.Template
 				foreach(FileInfo file in dir.GetFiles())
 				{
 					#region 同名のテンプレートファイルを削除
-					// The comparison is case-sensitive, while the listing accepts names that
-					// differ only in case. Only the first match is deleted, and the message box
-					// appears only when a file was actually removed.
-					if(string.Compare(Path.GetFileNameWithoutExtension(file.FullName), filename) == 0)
+					// The comparison ignores case, as the listing does. Only the first match is
+					// deleted, and the message box appears only when a file was actually removed.
+					if(string.Compare(Path.GetFileNameWithoutExtension(file.FullName), filename, true) == 0)
 					{
 						File.Delete(file.FullName);
 						MessageBox.Show(EasyPrint_Common.MBOX_TemplateDelated, EasyPrint_Common.STRING_AppTitle, MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -999,8 +998,9 @@ namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Modules.Template
 			if(isreturn)
 			{
 				// Layout printing (N-up or booklet) together with original-size printing is
-				// treated as an invalid combination.
-				if(this.IsLayoutPrint && this.IsOriginalPrint)
+				// treated as an invalid combination. Both read the print settings, whose absence
+				// the check below rejects.
+				if(this._templatedata.printSettings != null && this.IsLayoutPrint && this.IsOriginalPrint)
 				{
 					isreturn = false;
 				}
@@ -1212,20 +1212,28 @@ namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Modules.Template
 
 			if(dr == DialogResult.OK)
 			{
-				// The existing file is removed first, so if serialization fails below, the old
-				// contents are already gone. The serialize error is logged and not rethrown.
-				File.Delete(localFilepath);
-				using(XmlTextWriter xw = new XmlTextWriter(localFilepath, System.Text.Encoding.UTF8))
+				// The template is serialized into memory first, and the existing file is replaced
+				// only when that succeeded, so a failed serialization keeps the old contents. The
+				// serialize error is logged and not rethrown.
+				MemoryStream xml = new MemoryStream();
+				using(XmlTextWriter xw = new XmlTextWriter(xml, System.Text.Encoding.UTF8))
 				{
 					try
 					{
 						XmlSerializer serializer = new XmlSerializer(typeof(EP_TemplateData));
 						serializer.Serialize(xw, template._templatedata);
+						xw.Flush();
 					}
 					catch(Exception ex)
 					{
+						xml = null;
 						Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Common.Log.WarningStackTrace(ex);
 					}
+				}
+				if(xml != null)
+				{
+					File.Delete(localFilepath);
+					File.WriteAllBytes(localFilepath, xml.ToArray());
 				}
 			}
 			else

@@ -271,8 +271,9 @@ namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Modules.Template
                     foreach (FileInfo file in files)
                     {
                         watermark = ReadWatermarkFile(file, serializer);
-                        // A null result means a template file that failed to deserialize; that
-                        // file is skipped and the rest still load.
+                        // A null result means a file of another extension or a template file
+                        // that failed to deserialize; that file is skipped and the rest still
+                        // load.
                         if (watermark != null)
                         {
                             ret.Add(watermark);
@@ -295,9 +296,8 @@ namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Modules.Template
         /// <param name="serializer">XMLオブジェクト</param>
         static EP_WatermarkType ReadWatermarkFile(FileInfo file, XmlSerializer serializer)
         {
-            // A file with a different extension returns this default instance rather than null, so
-            // the caller adds a default preset for it.
-            EP_WatermarkType watermark = new EP_WatermarkType();
+            // A file with a different extension returns null, so the caller skips it.
+            EP_WatermarkType watermark = null;
 
             if (string.Compare(file.Extension, EasyPrint_Common.EP_TemplateExt) == 0)
             {
