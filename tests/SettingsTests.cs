@@ -2,6 +2,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Drawing.Printing;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -118,6 +119,45 @@ namespace Tests
         }
 
         [Fact]
+        public void BookletDialogShowsTheAcceptedSettings()
+        {
+            using (BookletDialog dialog = new BookletDialog())
+            {
+                using (Answer("BookletDialog", d => Field<Button>(d, "Button_OK").PerformClick()))
+                {
+                    dialog.ShowDialog();
+                }
+                Assert.Equal(10u, dialog.BookletSetting.BookletGutter);     // the default, untouched
+
+                dialog.BookletSetting = new EP_BookletType(EP_BookletBindingType.Left, EP_BookletUnitType.Page_ALL, 5, EP_BookletMixedOrientationType.None);
+                RadioButton left = Field<RadioButton>(dialog, "RButton_LeftBind");
+                Assert.True(left.Checked);
+                using (Answer("BookletDialog", d =>
+                {
+                    Field<RadioButton>(d, "RButton_RightBind").PerformClick();
+                    Field<Button>(d, "Button_Cancel").PerformClick();
+                }))
+                {
+                    dialog.ShowDialog();
+                }
+                Assert.True(left.Checked);      // a cancel shows the accepted binding again
+            }
+        }
+
+        [Fact]
+        public void OutputTabTakesATemplateBeforeThePrinterListsArrive()
+        {
+            using (PrintConfig_OutputTabControl output = new PrintConfig_OutputTabControl())
+            {
+                int told = 0;
+                output.CopiesChangedEvent += (s, e) => told++;
+                output.SetTemplate(new EP_Template());
+                Field<NumericUpDown>(output, "UpDownButton_Copies").Value = 2;
+                Assert.Equal(1, told);
+            }
+        }
+
+        [Fact]
         public void QualityAndOutputTabsSetColourTonerAndCopies()
         {
             using (MainForm form = Open())
@@ -179,6 +219,10 @@ namespace Tests
 
                 papers.SelectedIndex = 0;       // same as the page's paper
                 Assert.True(engine.Template.EP_PaperType.IsOriginalPrint);
+
+                object listed = papers.Items[1];
+                engine.ChangePrinter("PDF");        // the same papers again: the list stays
+                Assert.Same(listed, papers.Items[1]);
             }
         }
 
@@ -227,6 +271,7 @@ namespace Tests
             using (Form dialog = (Form)Activator.CreateInstance(dialogType))
             {
                 dialog.Show();
+                Field<ComboBox>(dialog, "Combobox_SelectPage").SelectedIndex = (int)EP_PrintLocation.Only_1stSheet;
                 TextBox text = Field<TextBox>(dialog, "Textbox_Input" + name);
                 text.Text = "Kept text";
                 if (name != "Watermark")
@@ -248,11 +293,17 @@ namespace Tests
                 }
             }
             Assert.Equal("Kept text", presetType.GetField(name.ToLower() + "String").GetValue(saved()));
+            string stray = (string)typeof(EasyPrint_Common).GetField(name.ToUpper() + "DIR").GetValue(null) + "notes.txt";
+            File.WriteAllText(stray, "not a preset");
 
             using (Form dialog = (Form)Activator.CreateInstance(dialogType))
             {
                 dialog.Show();
                 ListBox list = Field<ListBox>(dialog, "Listbox_Select" + name);
+                File.Delete(stray);
+                Assert.DoesNotContain(list.Items.Cast<object>(), p => string.IsNullOrEmpty(p.ToString()));
+                Assert.Equal((int)(EP_PrintLocation)presetType.GetField("location").GetValue(list.Items[0]),
+                    Field<ComboBox>(dialog, "Combobox_SelectPage").SelectedIndex);      // the first entry shows as it was saved
                 list.SelectedItem = list.Items.Cast<object>().First(p => p.ToString() == "Round trip");
                 Assert.Equal("Kept text", Field<TextBox>(dialog, "Textbox_Input" + name).Text);
                 using (MessageBoxes.Answer())
@@ -262,6 +313,24 @@ namespace Tests
                 Assert.DoesNotContain(list.Items.Cast<object>(), p => p.ToString() == "Round trip");
             }
             Assert.Null(saved());
+        }
+
+        [Theory]
+        [InlineData("Header")]
+        [InlineData("Footer")]
+        [InlineData("Watermark")]
+        public void SaveNameDialogWithNoPresetClosesWithTheName(string name)
+        {
+            Startup.Run();
+            Type type = typeof(HeaderDialog).Assembly.GetType(typeof(HeaderDialog).Namespace + ".Save" + name + "InformationDialog");
+            using (Form dialog = (Form)Activator.CreateInstance(type, new object[] { null }))
+            {
+                Field<TextBox>(dialog, "TextBox_Save" + name + "Name").Text = "Unsaved name";
+                dialog.DialogResult = DialogResult.OK;
+                FormClosingEventArgs closing = new FormClosingEventArgs(CloseReason.UserClosing, false);
+                typeof(Form).GetMethod("OnFormClosing", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(dialog, new object[] { closing });
+                Assert.False(closing.Cancel);
+            }
         }
 
         [Theory]

@@ -816,6 +816,7 @@ namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Forms.PageOperation
             _destimg.Dispose();
             _comgra.Dispose();
             _srcimg.Dispose();
+            _ia.Dispose();
 
             return _compimg;
         }

@@ -229,10 +229,11 @@ namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Forms.PrintConfig
 
             _isCanceled = false;
 
-            // These assignments raise SelectedIndexChanged, but no handler can be subscribed while
-            // the constructor runs, so no event leaves the dialog.
+            // These assignments raise SelectedIndexChanged and ValueChanged, but no handler can be
+            // subscribed while the constructor runs, so no event leaves the dialog.
             Combobox_SelectBindingUnit.SelectedIndex = 0;
             Combobox_SelectMixedStyle.SelectedIndex = 0;
+            UpDownButton_Gutter.Value = _gutter;
 
             ((System.Drawing.Bitmap)this.RButton_RightBind.Image).MakeTransparent(System.Drawing.Color.Black);
             ((System.Drawing.Bitmap)this.RButton_LeftBind.Image).MakeTransparent(System.Drawing.Color.Black);
@@ -255,11 +256,11 @@ namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Forms.PrintConfig
             // Any value other than Left selects the right binding button.
             if (_booklet.BookletBinding == EP_BookletBindingType.Left)
             {
-                RButton_LeftBind.Select();
+                RButton_LeftBind.Checked = true;
             }
             else
             {
-                RButton_RightBind.Select();
+                RButton_RightBind.Checked = true;
             }
 
             // ノドの余白
@@ -335,10 +336,10 @@ namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Forms.PrintConfig
                 switch (_binding)
                 {
                     case EP_BookletBindingType.Left:
-                        RButton_LeftBind.Select();
+                        RButton_LeftBind.Checked = true;
                         break;
                     case EP_BookletBindingType.Right:
-                        RButton_RightBind.Select();
+                        RButton_RightBind.Checked = true;
                         break;
                 }
 

@@ -170,7 +170,11 @@ namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Forms.PrintConfig
 				}
 				else
 				{
-					Combobox_SelectMediaType.SelectedIndex = 0;
+					// An empty list, before any capability arrived, has no entry to select.
+					if(Combobox_SelectMediaType.Items.Count > 0)
+					{
+						Combobox_SelectMediaType.SelectedIndex = 0;
+					}
 					// Setting SelectedIndex to a value it already holds raises no
 					// SelectedIndexChanged, so the check is run directly to move _mediatype to the
 					// first entry and notify listeners.
@@ -193,7 +197,10 @@ namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Forms.PrintConfig
 			}
 			else
 			{
-				Combobox_SelectPaperSource.SelectedIndex = 0;
+				if(Combobox_SelectPaperSource.Items.Count > 0)
+				{
+					Combobox_SelectPaperSource.SelectedIndex = 0;
+				}
 				// Setting SelectedIndex to a value it already holds raises no
 				// SelectedIndexChanged, so the check is run directly to move _papersource to the
 				// first entry and notify listeners.

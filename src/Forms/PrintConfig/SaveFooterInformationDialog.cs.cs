@@ -155,6 +155,11 @@ namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Forms.PrintConfig
                 }
                 // The name is stored on _footer before the existence check because that check is
                 // given _footer.
+                // A dialog built with no footer checks the typed name through a new one.
+                if (_footer == null)
+                {
+                    _footer = new EP_FooterType();
+                }
                 _footer.footerName = this.TextBox_SaveFooterName.Text;
 
                 //あるかどうか確認

@@ -180,6 +180,9 @@ namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Forms.PrintConfig {
 				DialogResult dialogResult=DialogResult.OK;
 				// The existence check reads the name from the header object, so the typed name has
 				// to be stored there before asking whether that file already exists.
+				// A dialog built with no header checks the typed name through a new one.
+				if (_header == null)
+					_header = new EP_HeaderType();
 				_header.headerName=TextBox_SaveHeaderName.Text;
 
 				//同じ名前のファイルがある場合は上書き確認

@@ -182,6 +182,11 @@ namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Forms.PrintConfig
                 // The name is stored in the watermark before the existence check, because that
                 // check reads it from the watermark object. It stays stored even when the user
                 // declines the overwrite.
+                // A dialog built with no watermark checks the typed name through a new one.
+                if (this._watermark == null)
+                {
+                    this._watermark = new EP_WatermarkType();
+                }
                 this._watermark.watermarkName = this.TextBox_SaveWatermarkName.Text;
 
                 // Defaults to OK so that a new name saves without a prompt.

@@ -512,12 +512,16 @@ namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Forms.PrintConfig
 			}
 
 			//一覧が存在する場合は１行目を選択する
+			// Selecting the first entry loads its page and layer, so the defaults below apply
+			// only when the list is empty.
 			if (0 < Listbox_SelectWatermark.Items.Count)
 				Listbox_SelectWatermark.SelectedIndex = 0;
-
-			//印刷条件のUI反映
-			Combobox_SelectPage.SelectedIndex = (int)EP_PrintLocation.All_Sheets;
-			Combobox_SelectLayer.SelectedIndex = (int)EP_PrintLayer.Foreground;
+			else
+			{
+				//印刷条件のUI反映
+				Combobox_SelectPage.SelectedIndex = (int)EP_PrintLocation.All_Sheets;
+				Combobox_SelectLayer.SelectedIndex = (int)EP_PrintLayer.Foreground;
+			}
 
 			_isfirstLoad = true; //フォームロード前の設定フラグ
 			UpdateTemplateSettings();

@@ -603,7 +603,7 @@ namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Forms.PrintPreview
                     // UpdateSheetInfo runs first. The fit modes then replace the ratio, and only
                     // after that are the preview area and the shown ratio computed, so both use
                     // the final value.
-                    _engine.UpdateSheetInfo(LayoutImage.CreateGraphics(), _outputpage);
+                    using (Graphics g = LayoutImage.CreateGraphics()) _engine.UpdateSheetInfo(g, _outputpage);
                     if (Button_FitWindowRatio.Checked)
                     {
                         // The scrollbar width, scrollbar height and right/bottom padding are taken
@@ -618,7 +618,7 @@ namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Forms.PrintPreview
                     {
                         _layoutratio = _engine.DoFitWidth(BackPanel.Width - SystemInformation.VerticalScrollBarWidth - BackPanel.Padding.Right, BackPanel.Padding);
                     }
-                    _engine.UpdatePreviewSheetArea(LayoutImage.CreateGraphics(), _outputpage);
+                    using (Graphics g = LayoutImage.CreateGraphics()) _engine.UpdatePreviewSheetArea(g, _outputpage);
                     ShowRatio(_layoutratio);
 
                     // The right and bottom padding are added to the image size, so the panel's
@@ -632,7 +632,7 @@ namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Forms.PrintPreview
                     // there are no pages.
                     if (_totalpage == 0)
                     {
-                        _engine.UpdateSheetInfo(LayoutImage.CreateGraphics(), _outputpage);
+                        using (Graphics g = LayoutImage.CreateGraphics()) _engine.UpdateSheetInfo(g, _outputpage);
                         if (Button_FitWindowRatio.Checked)
                         {
                             _layoutratio = _engine.DoFitWindow(
@@ -645,7 +645,7 @@ namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Forms.PrintPreview
                         {
                             _layoutratio = _engine.DoFitWidth(BackPanel.Width - SystemInformation.VerticalScrollBarWidth - BackPanel.Padding.Right, BackPanel.Padding);
                         }
-                        _engine.UpdatePreviewSheetArea(LayoutImage.CreateGraphics(), _outputpage);
+                        using (Graphics g = LayoutImage.CreateGraphics()) _engine.UpdatePreviewSheetArea(g, _outputpage);
                         ShowRatio(_layoutratio);
 
                         LayoutImage.Size = new Size(_engine.SheetSize.Width + (BackPanel.Padding.Right), _engine.SheetSize.Height + (BackPanel.Padding.Bottom));
