@@ -2006,8 +2006,9 @@ namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Forms.MainForms
                 Point pt;
                 Point rct = this.ToolBar_Print.Location;
                 // The print options drop-down opens just below the print toolbar's top-left
-                // corner, offset by the button height.
-                pt = new Point(rct.X, this.ToolBar_Print.Location.Y + this.Button_Print.Height);
+                // corner, offset by the button height. The toolbar's location is relative to its
+                // panel, so it is turned into a screen point.
+                pt = this.ToolBar_Print.Parent.PointToScreen(new Point(rct.X, this.ToolBar_Print.Location.Y + this.Button_Print.Height));
                 this.Button_Print.DropDown.Show(pt);
                 return true;
             }

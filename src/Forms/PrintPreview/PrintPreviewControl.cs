@@ -817,7 +817,7 @@ namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Forms.PrintPreview
                         SetOutputPage(_outputpage + 1, _totalpage);
                         OnOutputPaperPageChangedEvent(new OutputPaperPageChangedEventArgs(_outputpage));
                     }
-                    else if (_outputpage == (_totalpage * 2))
+                    else if (_outputpage == ((_totalpage / 2 + _totalpage % 2) * 2))
                     {
                         bEnd = true;
                     }
