@@ -67,7 +67,7 @@ namespace Tests
         public void TemplateRoundTrip()
         {
             EP_Template template = new EP_Template();
-            template.PrintSetting.layoutprint = EP_LayoputPrintType.Nup;
+            template.PrintSetting.layoutprint = EP_LayoutPrintType.Nup;
             template.PrintSetting.nup.NupSheet = EP_NupSheetType.Sheet4up;
             template.PrintSetting.copies = 3;
             EP_Template.SaveTemplate("RoundTrip", template);
@@ -78,7 +78,7 @@ namespace Tests
             Assert.Equal(3, read.PrintSetting.copies);
 
             template.PrintSetting.copies = 4;
-            template.PrintSetting.layoutprint = (EP_LayoputPrintType)99;       // a value the serializer refuses
+            template.PrintSetting.layoutprint = (EP_LayoutPrintType)99;       // a value the serializer refuses
             EP_Template.SaveTemplate("RoundTrip", template);
             read = EP_Template.getTemplate(EasyPrint_Common.TEMPLATEDIR + "RoundTrip" + EasyPrint_Common.EP_TemplateExt);
             Assert.Equal(3, read.PrintSetting.copies);      // the failed save kept the file

@@ -22,7 +22,7 @@ namespace Tests
     {
         /// <summary>An engine on the supported printer with a spooled job of A4 pages 1..n, handed
         /// to the image manager as MainForm hands a loaded job, in the layout the basic tab reports.</summary>
-        static EP_PrintEngine Engine(int pages, EP_LayoputPrintType layout, EP_NupSheetType sheet = EP_NupSheetType.Sheet2up, EP_BookletType booklet = null)
+        static EP_PrintEngine Engine(int pages, EP_LayoutPrintType layout, EP_NupSheetType sheet = EP_NupSheetType.Sheet2up, EP_BookletType booklet = null)
         {
             string id = Spool.Job(string.Join("\f", Enumerable.Range(1, pages)));
             EP_PrintEngine engine = new EP_PrintEngine();
@@ -66,11 +66,11 @@ namespace Tests
         }
 
         [Theory]
-        [InlineData(EP_LayoputPrintType.None, EP_NupSheetType.Sheet1up, 0, "1|2|3|4|5")]
-        [InlineData(EP_LayoputPrintType.Nup, EP_NupSheetType.Sheet2up, 0, "1,2|3,4|5")]
-        [InlineData(EP_LayoputPrintType.Nup, EP_NupSheetType.Sheet4up, 0, "1,2,3,4|5")]
-        [InlineData(EP_LayoputPrintType.Nup, EP_NupSheetType.Sheet2up, 2, "1,3|4,5")]     // an unchecked page takes no place
-        public void SheetsHoldTheCheckedPagesInOrder(EP_LayoputPrintType layout, EP_NupSheetType sheet, int uncheck, string sheets)
+        [InlineData(EP_LayoutPrintType.None, EP_NupSheetType.Sheet1up, 0, "1|2|3|4|5")]
+        [InlineData(EP_LayoutPrintType.Nup, EP_NupSheetType.Sheet2up, 0, "1,2|3,4|5")]
+        [InlineData(EP_LayoutPrintType.Nup, EP_NupSheetType.Sheet4up, 0, "1,2,3,4|5")]
+        [InlineData(EP_LayoutPrintType.Nup, EP_NupSheetType.Sheet2up, 2, "1,3|4,5")]     // an unchecked page takes no place
+        public void SheetsHoldTheCheckedPagesInOrder(EP_LayoutPrintType layout, EP_NupSheetType sheet, int uncheck, string sheets)
         {
             EP_ImageMgr pages = Engine(5, layout, sheet).ImageManager;
             if (uncheck > 0)
@@ -95,7 +95,7 @@ namespace Tests
         public void BookletSidesPairThePages(EP_BookletBindingType binding, EP_BookletUnitType unit, int count, string sides)
         {
             EP_BookletType booklet = new EP_BookletType(binding, unit, 10, EP_BookletMixedOrientationType.RotateLeft90);
-            EP_ImageMgr pages = Engine(count, EP_LayoputPrintType.Booklet, booklet: booklet).ImageManager;
+            EP_ImageMgr pages = Engine(count, EP_LayoutPrintType.Booklet, booklet: booklet).ImageManager;
 
             int total = (count + 3) / 4 * 2;
             Assert.Equal(count, pages.TotalPage);     // the booklet preview goes page by page
@@ -114,7 +114,7 @@ namespace Tests
         [InlineData("5", 0, 10f)]
         public void ZoomStepsStayWithinTheLimits(string typed, int step, float ratio)
         {
-            EP_PrintEngine engine = Engine(1, EP_LayoputPrintType.None);
+            EP_PrintEngine engine = Engine(1, EP_LayoutPrintType.None);
             CheckState fitWindow = Settings.Default.IsFitWindow, fitWidth = Settings.Default.IsFitWidth;
             using (Form form = new Form())
             {
@@ -139,14 +139,14 @@ namespace Tests
         }
 
         [Theory]
-        [InlineData(EP_LayoputPrintType.None, 433, 2000, 50f)]    // an A4 portrait sheet: the width decides
-        [InlineData(EP_LayoputPrintType.None, 2000, 604, 50f)]    // the height decides
-        [InlineData(EP_LayoputPrintType.Nup, 1189, 2000, 100f)]   // a 2-up sheet lies landscape
-        [InlineData(EP_LayoputPrintType.None, 60, 60, 10f)]       // held within MINIRATIO
-        [InlineData(EP_LayoputPrintType.None, 9000, 9000, 600f)]  // and MAXRATIO
-        [InlineData(EP_LayoputPrintType.None, 847, 0, 100f)]      // fit width
-        [InlineData(EP_LayoputPrintType.Nup, 604, 0, 50f)]
-        public void FitRatioForTheWindow(EP_LayoputPrintType layout, int width, int height, float ratio)
+        [InlineData(EP_LayoutPrintType.None, 433, 2000, 50f)]    // an A4 portrait sheet: the width decides
+        [InlineData(EP_LayoutPrintType.None, 2000, 604, 50f)]    // the height decides
+        [InlineData(EP_LayoutPrintType.Nup, 1189, 2000, 100f)]   // a 2-up sheet lies landscape
+        [InlineData(EP_LayoutPrintType.None, 60, 60, 10f)]       // held within MINIRATIO
+        [InlineData(EP_LayoutPrintType.None, 9000, 9000, 600f)]  // and MAXRATIO
+        [InlineData(EP_LayoutPrintType.None, 847, 0, 100f)]      // fit width
+        [InlineData(EP_LayoutPrintType.Nup, 604, 0, 50f)]
+        public void FitRatioForTheWindow(EP_LayoutPrintType layout, int width, int height, float ratio)
         {
             EP_PrintEngine engine = Engine(1, layout);
             using (Bitmap bitmap = new Bitmap(10, 10))

@@ -81,7 +81,7 @@ namespace Tests
                     });
                     Assert.Equal(2, previewed);
                     bool ok = button == "Button_OK";      // a cancel puts the layout back
-                    Assert.Equal(ok ? EP_LayoputPrintType.Nup : EP_LayoputPrintType.None, engine.LayoutPrint);
+                    Assert.Equal(ok ? EP_LayoutPrintType.Nup : EP_LayoutPrintType.None, engine.LayoutPrint);
                     Assert.Equal(ok ? 2 : 5, engine.ImageManager.TotalPage);
                 }
                 Assert.Equal(4, engine.NupSheet);
@@ -111,7 +111,7 @@ namespace Tests
                     Field<RadioButton>(d, "RButton_LeftBind").PerformClick();
                     Field<Button>(d, "Button_OK").PerformClick();
                 });
-                Assert.Equal(EP_LayoputPrintType.Booklet, engine.LayoutPrint);
+                Assert.Equal(EP_LayoutPrintType.Booklet, engine.LayoutPrint);
                 Assert.Equal(EP_BookletBindingType.Left, Field<EP_BookletType>(engine, "_booklet").BookletBinding);
                 Assert.Equal(Duplex.Horizontal, engine.WindowsDuplex);      // a booklet turns on the short edge
                 Assert.Equal(PreviewMode.Booklet, engine.ImageManager.PreviewMode);

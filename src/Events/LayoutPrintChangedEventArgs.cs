@@ -14,7 +14,7 @@ namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Events
     [System.Security.Permissions.PermissionSet(System.Security.Permissions.SecurityAction.InheritanceDemand, Name = "FullTrust"), System.Security.Permissions.PermissionSet(System.Security.Permissions.SecurityAction.LinkDemand, Name = "FullTrust")]
 	public class LayoutPrintChangedEventArgs : EventArgs
 	{
-        private PluginXmlType.EP_LayoputPrintType _layoutprint;
+        private PluginXmlType.EP_LayoutPrintType _layoutprint;
         private PluginXmlType.EP_NupType _nup;
         private PluginXmlType.EP_BookletType _booklet;
         private bool _isCheckModified;
@@ -23,7 +23,7 @@ namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Events
         /// Read-only after construction, so a handler sees the layout as it was when the event was
         /// raised and cannot change it for other handlers.
         /// </summary>
-        public PluginXmlType.EP_LayoputPrintType LayoutPrint
+        public PluginXmlType.EP_LayoutPrintType LayoutPrint
         {
             get { return _layoutprint; }
         }
@@ -54,7 +54,7 @@ namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Events
         /// <param name="nup">変更後の面付設定</param>
         /// <param name="booklet">変更後の小冊子設定</param>
         /// <param name="isCheckModified">チェック状態の変更によるものか</param>
-        public LayoutPrintChangedEventArgs(PluginXmlType.EP_LayoputPrintType layoutprint, PluginXmlType.EP_NupType nup, PluginXmlType.EP_BookletType booklet, bool isCheckModified)
+        public LayoutPrintChangedEventArgs(PluginXmlType.EP_LayoutPrintType layoutprint, PluginXmlType.EP_NupType nup, PluginXmlType.EP_BookletType booklet, bool isCheckModified)
         {
             // Values are stored as passed; no null or range check is made, so a handler must
             // accept whatever the sender supplied.

@@ -549,7 +549,7 @@ namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Modules
                 switch (_epengine.LayoutPrint)
                 {
                     //booklet优先
-                    case EP_LayoputPrintType.Booklet:
+                    case EP_LayoutPrintType.Booklet:
                         previewMode = PrintPreviewControl.PreviewMode.Booklet;
                         break;
 
@@ -839,7 +839,7 @@ namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Modules
         public bool HasMorePages(int page)
         {
             bool bRtn = false;
-            if (this._epengine.LayoutPrint != EP_LayoputPrintType.Booklet)
+            if (this._epengine.LayoutPrint != EP_LayoutPrintType.Booklet)
             {
                 // A page equal to _totalpages still returns true. The caller counts from 1, and
                 // false only comes once it has passed the last sheet.
@@ -1386,7 +1386,7 @@ namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Modules
             bool stopflag = false;    //退出循环标志
 
             //Booklet不需要查询
-            if (this._epengine.LayoutPrint != EP_LayoputPrintType.Booklet)
+            if (this._epengine.LayoutPrint != EP_LayoutPrintType.Booklet)
             {
                 //查找打印有效Page
                 for (int index = 0; index < this._pageinfos.Count; index++)
@@ -1431,7 +1431,7 @@ namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Modules
             if (drawtype == EP_PrintEngine.DrawType.Preview)
             {
                 //Booklet
-                if (this._epengine.LayoutPrint == EP_LayoputPrintType.Booklet)
+                if (this._epengine.LayoutPrint == EP_LayoutPrintType.Booklet)
                 {
                     //所有Page的index
                     //查找打印有效Page
@@ -1467,7 +1467,7 @@ namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Modules
             int nupsheet = this._epengine.NupSheet;         //每张纸迭代页数
             // _totalpages counts screens. Booklet preview shows one page per screen, so N-up is
             // forced to 1 here.
-            if (this._epengine.LayoutPrint == EP_LayoputPrintType.Booklet)
+            if (this._epengine.LayoutPrint == EP_LayoutPrintType.Booklet)
             {
                 nupsheet = 1;
             }

@@ -1111,7 +1111,7 @@ namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Forms.MainForms
             if (this._epengine.ImageManager.TotalPage > 0)
             {
                 DialogResult msgResult = DialogResult.OK;
-                if (this._epengine.LayoutPrint != EP_LayoputPrintType.Booklet)
+                if (this._epengine.LayoutPrint != EP_LayoutPrintType.Booklet)
                 {
                     if (this._epengine.IsDuplex)
                     {
@@ -2245,15 +2245,15 @@ namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Forms.MainForms
                             string str = tmpLayout.ToLower();
                             if (str == "nup")
                             {
-                                templateold.PrintSetting.layoutprint = EP_LayoputPrintType.Nup;
+                                templateold.PrintSetting.layoutprint = EP_LayoutPrintType.Nup;
                             }
                             else if (str == "booklet")
                             {
-                                templateold.PrintSetting.layoutprint = EP_LayoputPrintType.Booklet;
+                                templateold.PrintSetting.layoutprint = EP_LayoutPrintType.Booklet;
                             }
                             else if (str == "none")
                             {
-                                templateold.PrintSetting.layoutprint = EP_LayoputPrintType.None;
+                                templateold.PrintSetting.layoutprint = EP_LayoutPrintType.None;
                             }
                         }
 

@@ -72,7 +72,7 @@ namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Forms.PrintConfig
         /// <summary>
         /// レイアウト印刷の種類
         /// </summary>
-        private EP_LayoputPrintType _layoutprint;
+        private EP_LayoutPrintType _layoutprint;
 
         /// <summary>
         /// N-UPの設定
@@ -286,10 +286,10 @@ namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Forms.PrintConfig
                 // landscape sheet.
                 switch (_layoutprint)
                 {
-                    case EP_LayoputPrintType.None:
+                    case EP_LayoutPrintType.None:
                         _isOutputPaperLandscape = _isPageLandscape;
                         break;
-                    case EP_LayoputPrintType.Nup:
+                    case EP_LayoutPrintType.Nup:
                         switch ((int)_nup.NupSheet)
                         {
                             case 2:
@@ -302,7 +302,7 @@ namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Forms.PrintConfig
                                 break;
                         }
                         break;
-                    case EP_LayoputPrintType.Booklet:
+                    case EP_LayoutPrintType.Booklet:
                         // Booketが垂直の場合は、2ページずつ水平の紙に印刷する
                         _isOutputPaperLandscape = !_isPageLandscape;
                         break;
@@ -387,7 +387,7 @@ namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Forms.PrintConfig
 
                 // While a layout is active, an IsOriginalPrint entry is refused and the selection
                 // returns to _paperType. That re-entry finds the same rawkind and raises nothing.
-                if (paper.IsOriginalPrint && !_layoutprint.Equals(EP_LayoputPrintType.None))
+                if (paper.IsOriginalPrint && !_layoutprint.Equals(EP_LayoutPrintType.None))
                 {
                     doAction = false;
                     int idx = Combobox_SelectOutputPaper.Items.IndexOf(_paperType);
@@ -634,7 +634,7 @@ namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Forms.PrintConfig
 
             switch (_layoutprint)
             {
-                case EP_LayoputPrintType.Nup:
+                case EP_LayoutPrintType.Nup:
                     RButton_NoLayout.Checked = false;
                     RButton_Nup.Checked = true;
                     RButton_Booklet.Checked = false;
@@ -677,7 +677,7 @@ namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Forms.PrintConfig
                     RButton_Booklet.Image = Properties.Resources._2202;
                     ((System.Drawing.Bitmap)RButton_Booklet.Image).MakeTransparent(System.Drawing.Color.Black);
                     break;
-                case EP_LayoputPrintType.Booklet:
+                case EP_LayoutPrintType.Booklet:
                     RButton_NoLayout.Checked = false;
                     RButton_Nup.Checked = false;
                     RButton_Booklet.Checked = true;
@@ -735,7 +735,7 @@ namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Forms.PrintConfig
             // Items 0, 1 and 2 are None, long edge and short edge, as built in
             // ChangeBoookletDuplexImage. Booklet mode, no duplex, or fewer than three entries all
             // take index 0: None, or short edge in booklet mode.
-            if (_canDuplex && !template.EP_LayoutPrint.Equals(EP_LayoputPrintType.Booklet))
+            if (_canDuplex && !template.EP_LayoutPrint.Equals(EP_LayoutPrintType.Booklet))
             {
                 if (ComboBox_SelectDuplex.Items.Count > 2)
                 {
@@ -841,7 +841,7 @@ namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Forms.PrintConfig
             _canDuplex = false;
             _paperType = new EP_PaperType();
             _duplex = EP_DuplexType.None;
-            _layoutprint = EP_LayoputPrintType.None;
+            _layoutprint = EP_LayoutPrintType.None;
             _nup = _nupdlg.NupSettings;
             _booklet = _bookletdlg.BookletSetting;
             _paperTypes = new Dictionary<DEVMODE_PAPERSIZE, PaperSize>();
@@ -878,7 +878,7 @@ namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Forms.PrintConfig
                 bool orgbookletprint = false;
                 // Booklet needs duplex. If the printer loses duplex while the template uses
                 // booklet, the user is told and the layout falls back to none.
-                if (template.EP_LayoutPrint == EP_LayoputPrintType.Booklet)
+                if (template.EP_LayoutPrint == EP_LayoutPrintType.Booklet)
                 {
                     MessageBox.Show(EasyPrint_Common.MBOX_NOSUPPORTDUPLEXLIMITATION, EasyPrint_Common.STRING_AppTitle, MessageBoxButtons.OK, MessageBoxIcon.Information);
                     orgbookletprint = true;
@@ -1059,10 +1059,10 @@ namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Forms.PrintConfig
         {
             // Acts only on a real switch, so repeated clicks raise nothing. When it acts, the
             // event always reports modified as true.
-            if (!_layoutprint.Equals(EP_LayoputPrintType.None))
+            if (!_layoutprint.Equals(EP_LayoutPrintType.None))
             {
                 Log.LocalInfoWriteline("NoLayout_Done");
-                _layoutprint = EP_LayoputPrintType.None;
+                _layoutprint = EP_LayoutPrintType.None;
 
                 RButton_NoLayout.Checked = true;
                 RButton_Nup.Checked = false;
@@ -1181,7 +1181,7 @@ namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Forms.PrintConfig
 
             // Switching into N-up from another layout always counts as a change. Staying in N-up
             // counts only if a setting differs.
-            bool modified = !_layoutprint.Equals(EP_LayoputPrintType.Nup) ? true : false;
+            bool modified = !_layoutprint.Equals(EP_LayoutPrintType.Nup) ? true : false;
             Log.LocalInfoWriteline("Nup_Done");
 
             EP_PaperType prevOutputPaper = ((EP_PaperType)Combobox_SelectOutputPaper.SelectedItem);
@@ -1245,7 +1245,7 @@ namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Forms.PrintConfig
                     ChangeBoookletDuplexImage();
                     ComboBox_SelectDuplex.Invalidate();
                     
-                    _layoutprint = EP_LayoputPrintType.Nup;
+                    _layoutprint = EP_LayoutPrintType.Nup;
 
                     EP_NupSheetType sheet = _nupdlg.NupSheet;
                     bool isLandscape = false;
@@ -1334,7 +1334,7 @@ namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Forms.PrintConfig
 
             // Switching into booklet always counts as a change. Staying in booklet counts only if
             // a setting differs.
-            bool modified = !_layoutprint.Equals(EP_LayoputPrintType.Booklet) ? true : false;
+            bool modified = !_layoutprint.Equals(EP_LayoutPrintType.Booklet) ? true : false;
             Log.LocalInfoWriteline("PrintConfig_Booklet_Click");
 
             EP_PaperType prevOutputPaper = ((EP_PaperType)Combobox_SelectOutputPaper.SelectedItem);
@@ -1388,7 +1388,7 @@ namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Forms.PrintConfig
                     RButton_Nup.Checked = false;
                     RButton_Booklet.Checked = true;
 
-                    _layoutprint = EP_LayoputPrintType.Booklet;
+                    _layoutprint = EP_LayoutPrintType.Booklet;
 
                     // Booketが垂直の場合は、2ページずつ水平の紙に印刷する
                     _isOutputPaperLandscape = !_isPageLandscape;

@@ -28,10 +28,10 @@ namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Modules.Print
                 {
                     // Plain printing has no orientation setting, so a mismatched page is always
                     // turned left 90 degrees.
-                    case EP_LayoputPrintType.None:
+                    case EP_LayoutPrintType.None:
                         res = EP_ImageMgrPageInfo.RotateType.left90;
                         break;
-                    case EP_LayoputPrintType.Nup:
+                    case EP_LayoutPrintType.Nup:
                         // Any other NupMixedOrientation value leaves the result at "none", so the
                         // page is drawn unturned in its slot.
                         switch (_nup.NupMixedOrientation)
@@ -44,7 +44,7 @@ namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Modules.Print
                                 break;
                         }
                         break;
-                    case EP_LayoputPrintType.Booklet:
+                    case EP_LayoutPrintType.Booklet:
                         // As with N-up, any BookletMixedOrientation value other than the two
                         // rotations leaves the result at "none".
                         switch (_booklet.BookletMixedOrientation)
@@ -162,14 +162,14 @@ namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Modules.Print
                     // Left 90 example with fitarea (0,0,100,50): the image's top-left goes to
                     // (0,50), top-right to (0,0), and bottom-left to (100,50). So the image's top
                     // edge runs up the left side.
-                    case EP_LayoputPrintType.None:
+                    case EP_LayoutPrintType.None:
                         // 左に90度回転
                         lefttop2 = leftdown;
                         righttop2 = lefttop;
                         leftdown2 = rightdown;
                         rightdown2 = righttop;
                         break;
-                    case EP_LayoputPrintType.Nup:
+                    case EP_LayoutPrintType.Nup:
                         switch (_nup.NupMixedOrientation)
                         {
                             case EP_NupMixedOrientationType.RotateLeft90:
@@ -188,7 +188,7 @@ namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Modules.Print
                                 break;
                         }
                         break;
-                    case EP_LayoputPrintType.Booklet:
+                    case EP_LayoutPrintType.Booklet:
                         switch (_booklet.BookletMixedOrientation)
                         {
                             case EP_BookletMixedOrientationType.RotateLeft90:
@@ -319,11 +319,11 @@ namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Modules.Print
             Dictionary<int, RectangleF> res = null;
             switch (_layoutprint)
             {
-                case EP_LayoputPrintType.None:
+                case EP_LayoutPrintType.None:
                     res = new Dictionary<int, RectangleF>();
                     res.Add(0, area);
                     break;
-                case EP_LayoputPrintType.Nup:
+                case EP_LayoutPrintType.Nup:
                     switch (_nup.sheet)
                     {
                         case EP_NupSheetType.Sheet1up:
@@ -350,7 +350,7 @@ namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Modules.Print
                             break;
                     }
                     break;
-                case EP_LayoputPrintType.Booklet:
+                case EP_LayoutPrintType.Booklet:
                     // A booklet always puts two pages on a sheet, so it reuses the 2-up split.
                     // Inside that method the N-up order is ignored when the layout is not N-up.
                     res = GetNupArea2up(area);
@@ -392,7 +392,7 @@ namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Modules.Print
             }
 
             // The page order setting only applies to N-up. A booklet always fills r1 and then r2.
-            if (_layoutprint == EP_LayoputPrintType.Nup)
+            if (_layoutprint == EP_LayoutPrintType.Nup)
             {
                 // With only two slots, every order reduces to either r1 first or r2 first. Any
                 // order value not listed leaves the dictionary empty.

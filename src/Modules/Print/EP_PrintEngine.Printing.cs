@@ -38,7 +38,7 @@ namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Modules.Print
             // page uses the single default paper size.
             if (_paperType.IsOriginalPrint)
             {
-                if (_layoutprint == EP_LayoputPrintType.None)
+                if (_layoutprint == EP_LayoutPrintType.None)
                 {
                     // The first image of the page decides the paper size. This assumes the image
                     // manager returns at least one entry for _page.
@@ -685,7 +685,7 @@ namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Modules.Print
                     devmode.SetEP_Template(ref template);
 
                     //拡大・縮小ではない場合
-                    if (template.PrintSetting.layoutprint != EP_LayoputPrintType.None)
+                    if (template.PrintSetting.layoutprint != EP_LayoutPrintType.None)
                     {
                         //カスタム用紙の場合は、サイズをプリンター(EMF)から取得
                         if (template.PrintSetting.paperType.rawkind == 0)

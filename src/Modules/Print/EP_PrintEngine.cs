@@ -83,7 +83,7 @@ namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Modules.Print
         // Print settings in current job
         private EP_PaperType _paperType;
         private EP_DuplexType _duplex;
-        private EP_LayoputPrintType _layoutprint;
+        private EP_LayoutPrintType _layoutprint;
         private EP_NupType _nup;
         private EP_BookletType _booklet;
         private int _copies;
@@ -259,7 +259,7 @@ namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Modules.Print
                 _isNupPreview = e.IsPreview;
                 // Receiving N-up settings switches the layout to N-up even if another layout was
                 // selected.
-                _layoutprint = EP_LayoputPrintType.Nup;
+                _layoutprint = EP_LayoutPrintType.Nup;
                 _nup.sheet = e.NupSettings.NupSheet;
                 _nup.order = e.NupSettings.NupOrder;
                 _nup.border = e.NupSettings.NupBorder;
@@ -286,7 +286,7 @@ namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Modules.Print
                 _isBookletPreview = e.IsPreview;
                 // Receiving booklet settings switches the layout to booklet even if another layout
                 // was selected.
-                _layoutprint = EP_LayoputPrintType.Booklet;
+                _layoutprint = EP_LayoutPrintType.Booklet;
                 _booklet.binding = e.BookletSettings.BookletBinding;
                 _booklet.unit = e.BookletSettings.BookletUnit;
                 _booklet.gutter = e.BookletSettings.BookletGutter;
@@ -641,7 +641,7 @@ namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Modules.Print
             get
             {
                 Size result = Size.Empty;
-                if (_layoutprint != EP_LayoputPrintType.Booklet)
+                if (_layoutprint != EP_LayoutPrintType.Booklet)
                 {
                     result = new Size((int)_sheetPreviewArea.Width, (int)_sheetPreviewArea.Height);
                 }
@@ -713,13 +713,13 @@ namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Modules.Print
                 // シートの方向判定
                 switch (_layoutprint)
                 {
-                    case EP_LayoputPrintType.Booklet:
+                    case EP_LayoutPrintType.Booklet:
                         // Booklet always flips the sheet orientation relative to the page: a
                         // portrait page gives a landscape sheet and a landscape page gives a
                         // portrait sheet.
                         result ^= true;
                         break;
-                    case EP_LayoputPrintType.Nup:
+                    case EP_LayoutPrintType.Nup:
                         switch (_nup.NupSheet)
                         {
                             default:
@@ -733,7 +733,7 @@ namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Modules.Print
                                 break;
                         }
                         break;
-                    case EP_LayoputPrintType.None:
+                    case EP_LayoutPrintType.None:
                     default:
                         break;
                 }
@@ -758,7 +758,7 @@ namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Modules.Print
             }
         }
 
-        public EP_LayoputPrintType LayoutPrint
+        public EP_LayoutPrintType LayoutPrint
         {
             get { return _layoutprint; }
         }
@@ -773,11 +773,11 @@ namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Modules.Print
 
                 switch (_layoutprint)
                 {
-                    case EP_LayoputPrintType.Booklet:
+                    case EP_LayoutPrintType.Booklet:
                         // A booklet always places two pages on each sheet side.
                         result = 2;
                         break;
-                    case EP_LayoputPrintType.Nup:
+                    case EP_LayoutPrintType.Nup:
                         // The N-up enum value is cast directly to a page count, so each enum
                         // member's underlying value must equal its pages-per-sheet number.
                         result = (int)_nup.NupSheet;

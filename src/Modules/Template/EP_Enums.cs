@@ -392,7 +392,7 @@ namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Modules.Template
 	/// <summary>
 	/// Page を印刷・生成（描画）するモードを指定
 	/// </summary>
-	public enum EP_LayoputPrintType : uint
+	public enum EP_LayoutPrintType : uint
 	{
 		/// <summary>
 		/// ページ毎に描画

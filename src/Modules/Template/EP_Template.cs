@@ -44,7 +44,7 @@ namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Modules.Template
 		/// </para>
 		/// </summary>
 		[XmlElement("LayoutPrint")]
-		public EP_LayoputPrintType layoutprint;
+		public EP_LayoutPrintType layoutprint;
 
 		/// <summary>
 		/// Nup設定
@@ -156,7 +156,7 @@ namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Modules.Template
 		{
 			this.paperType = new EP_PaperType();
 			this.duplex = EP_DuplexType.None;
-			this.layoutprint = EP_LayoputPrintType.None;
+			this.layoutprint = EP_LayoutPrintType.None;
 			this.nup = new EP_NupType();
 			this.booklet = new EP_BookletType();
 			this.copies = 1;
@@ -326,8 +326,8 @@ namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Modules.Template
 				#region switch
 				switch (this.PrintSetting.layoutprint)
 				{
-					case Modules.Template.EP_LayoputPrintType.Nup:
-					case Modules.Template.EP_LayoputPrintType.Booklet:
+					case Modules.Template.EP_LayoutPrintType.Nup:
+					case Modules.Template.EP_LayoutPrintType.Booklet:
 						isreturn = true;
 						break;
 				}
@@ -443,7 +443,7 @@ namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Modules.Template
 		/// <summary>
 		/// レイアウト印刷設定
 		/// </summary>
-		public EP_LayoputPrintType EP_LayoutPrint
+		public EP_LayoutPrintType EP_LayoutPrint
 		{
 			get { return this._templatedata.printSettings.layoutprint; }
 			set { this._templatedata.printSettings.layoutprint = value; }
@@ -940,7 +940,7 @@ namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Modules.Template
 				bool logf = true;
 				if(template.IsLayoutPrint == true)
 				{
-					if(template.PrintSetting.layoutprint == EP_LayoputPrintType.Booklet)
+					if(template.PrintSetting.layoutprint == EP_LayoutPrintType.Booklet)
 					{
 						logf = false;
 					}
@@ -959,10 +959,10 @@ namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Modules.Template
 				name.Append(lefttb);
 				switch(template.PrintSetting.layoutprint)
 				{
-					case EP_LayoputPrintType.Nup:
+					case EP_LayoutPrintType.Nup:
 						name.Append(EasyPrint_Common.STRING_NUP);
 						break;
-					case EP_LayoputPrintType.Booklet:
+					case EP_LayoutPrintType.Booklet:
 						name.Append(EasyPrint_Common.STRING_BOOKLET);
 						break;
 					default:
