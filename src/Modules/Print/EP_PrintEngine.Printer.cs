@@ -106,7 +106,7 @@ namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Modules.Print
                     GetPrinterPaperSize(_paperType.rawkind, _paperType.width, _paperType.height, _paperType.papername, out ps);
                     _doc.DefaultPageSettings.PaperSize = ps;
                 }
-                getPrintarHardMargin();
+                getPrinterHardMargin();
                 _imgmgr.UpdatePagePaperTypes();
 
                 // The tabs get the job's current settings, so a change not saved in the template
@@ -231,7 +231,7 @@ namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Modules.Print
         /// Reads the hard margins of the print document's page (paper and orientation) into
         /// _printmargin, in hundredths of an inch.
         /// </summary>
-        private void getPrintarHardMargin()
+        private void getPrinterHardMargin()
         {
             PageSettings page = _doc.DefaultPageSettings;
             RectangleF area = page.PrintableArea;

@@ -213,7 +213,7 @@ namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Modules.Print
                 _doc.DefaultPageSettings.PaperSize = ps;
                 // Margins must be reread after the paper size changes because the printable area
                 // depends on the paper.
-                getPrintarHardMargin();
+                getPrinterHardMargin();
             }
 
             OnImageChangedEvent(new ImageChangedEventArgs(_imgmgr.PreviewMode, _imgmgr.IsNoPrint));
