@@ -191,33 +191,33 @@ namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Modules.Print
                             Is131072ImageSize = true;
 
                             int valueOfAreaNotExceeding131072 = 1048576;
-                            int sizeOfStrechParts = valueOfAreaNotExceeding131072 / strDib.cxSrc;
+                            int sizeOfStretchParts = valueOfAreaNotExceeding131072 / strDib.cxSrc;
 
                             // A source wider than 1048576 pixels makes the integer division 0; one
                             // row per band keeps the count finite and avoids dividing by zero
                             // below.
-                            if (sizeOfStrechParts <= 0)
+                            if (sizeOfStretchParts <= 0)
                             {
-                                sizeOfStrechParts = 1;
+                                sizeOfStretchParts = 1;
                             }
 
                             // Ceiling division, so the bands always cover every row, including a
                             // final partial band.
-                            stretchDivideCount = (strDib.cySrc + sizeOfStrechParts - 1) / sizeOfStrechParts;
+                            stretchDivideCount = (strDib.cySrc + sizeOfStretchParts - 1) / sizeOfStretchParts;
                         }
                         else if ((strDib.cxDest * strDib.cyDest) >= 4000000)
                         {
                             Is131072ImageSize = true;
 
-                            int valueOfAreaNotExceeding400000 = 4000000;
-                            int sizeOfStrechParts = valueOfAreaNotExceeding400000 / strDib.cxDest;
+                            int valueOfAreaNotExceeding4000000 = 4000000;
+                            int sizeOfStretchParts = valueOfAreaNotExceeding4000000 / strDib.cxDest;
 
-                            if (sizeOfStrechParts <= 0)
+                            if (sizeOfStretchParts <= 0)
                             {
-                                sizeOfStrechParts = 1;
+                                sizeOfStretchParts = 1;
                             }
 
-                            stretchDivideCount = (strDib.cyDest + sizeOfStrechParts - 1) / sizeOfStrechParts;
+                            stretchDivideCount = (strDib.cyDest + sizeOfStretchParts - 1) / sizeOfStretchParts;
                         }
 
                         if (Is131072ImageSize)
@@ -428,10 +428,10 @@ namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Modules.Print
                 // The handle table belongs to the replay. It is copied out, the brush slot at
                 // ihBrush is replaced, and it is written back whole. The pattern brush then stays
                 // owned by the table and is not deleted here.
-                System.IntPtr[] converterdTables = new System.IntPtr[nHandles];
-                Marshal.Copy(lpHandletable, converterdTables, 0, (int)nHandles);
-                converterdTables[cmbr.ihBrush] = patternBrush;
-                Marshal.Copy(converterdTables, 0, lpHandletable, (int)nHandles);
+                System.IntPtr[] convertedTables = new System.IntPtr[nHandles];
+                Marshal.Copy(lpHandletable, convertedTables, 0, (int)nHandles);
+                convertedTables[cmbr.ihBrush] = patternBrush;
+                Marshal.Copy(convertedTables, 0, lpHandletable, (int)nHandles);
 
                 // Selecting the old bitmaps back releases the temporary bitmaps so they can be
                 // deleted. Because CreatePatternBrush has already been called, the brush does not
@@ -467,41 +467,41 @@ namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Modules.Print
             }
 
             {
-                WIN32API.EMRCREATEBRUSHINDIRECT strDib = (WIN32API.EMRCREATEBRUSHINDIRECT)Marshal.PtrToStructure(lpEnhMetaRecord, typeof(WIN32API.EMRCREATEBRUSHINDIRECT));
+                WIN32API.EMRCREATEBRUSHINDIRECT brush = (WIN32API.EMRCREATEBRUSHINDIRECT)Marshal.PtrToStructure(lpEnhMetaRecord, typeof(WIN32API.EMRCREATEBRUSHINDIRECT));
                 try
                 {
-                    if (iRotateDegree % 180 != 0 && strDib.lb.lbStyle == WIN32API.BrushStyle.BS_HATCHED)
+                    if (iRotateDegree % 180 != 0 && brush.lb.lbStyle == WIN32API.BrushStyle.BS_HATCHED)
                     {
-                        if (strDib.lb.lbHatch == WIN32API.HatchStyle.HS_BDIAGONAL
-                            || strDib.lb.lbHatch == WIN32API.HatchStyle.HS_FDIAGONAL
-                            || strDib.lb.lbHatch == WIN32API.HatchStyle.HS_HORIZONTAL
-                            || strDib.lb.lbHatch == WIN32API.HatchStyle.HS_VERTICAL)
+                        if (brush.lb.lbHatch == WIN32API.HatchStyle.HS_BDIAGONAL
+                            || brush.lb.lbHatch == WIN32API.HatchStyle.HS_FDIAGONAL
+                            || brush.lb.lbHatch == WIN32API.HatchStyle.HS_HORIZONTAL
+                            || brush.lb.lbHatch == WIN32API.HatchStyle.HS_VERTICAL)
                         {
-                            WIN32API.EMRCREATEBRUSHINDIRECT newStrDib = new WIN32API.EMRCREATEBRUSHINDIRECT();
+                            WIN32API.EMRCREATEBRUSHINDIRECT newBrush = new WIN32API.EMRCREATEBRUSHINDIRECT();
                             // Copying the struct keeps ihBrush and the record header, so the
                             // modified record fills the same handle slot as the original would.
-                            newStrDib = strDib;
+                            newBrush = brush;
 
-                            switch (newStrDib.lb.lbHatch)
+                            switch (newBrush.lb.lbHatch)
                             {
                                 case WIN32API.HatchStyle.HS_BDIAGONAL:
-                                    newStrDib.lb.lbHatch = WIN32API.HatchStyle.HS_FDIAGONAL;
+                                    newBrush.lb.lbHatch = WIN32API.HatchStyle.HS_FDIAGONAL;
                                     break;
                                 case WIN32API.HatchStyle.HS_FDIAGONAL:
-                                    newStrDib.lb.lbHatch = WIN32API.HatchStyle.HS_BDIAGONAL;
+                                    newBrush.lb.lbHatch = WIN32API.HatchStyle.HS_BDIAGONAL;
                                     break;
                                 case WIN32API.HatchStyle.HS_HORIZONTAL:
-                                    newStrDib.lb.lbHatch = WIN32API.HatchStyle.HS_VERTICAL;
+                                    newBrush.lb.lbHatch = WIN32API.HatchStyle.HS_VERTICAL;
                                     break;
                                 case WIN32API.HatchStyle.HS_VERTICAL:
-                                    newStrDib.lb.lbHatch = WIN32API.HatchStyle.HS_HORIZONTAL;
+                                    newBrush.lb.lbHatch = WIN32API.HatchStyle.HS_HORIZONTAL;
                                     break;
                             }
 
                             // The modified record is played from unmanaged memory for the duration
                             // of the call, and that memory is freed straight after.
-                            IntPtr ipEnhMetaRecord = Marshal.AllocHGlobal(Marshal.SizeOf(newStrDib));
-                            Marshal.StructureToPtr(newStrDib, ipEnhMetaRecord, true);
+                            IntPtr ipEnhMetaRecord = Marshal.AllocHGlobal(Marshal.SizeOf(newBrush));
+                            Marshal.StructureToPtr(newBrush, ipEnhMetaRecord, true);
                             WIN32API.PlayEnhMetaFileRecord(hdc, lpHandletable, ipEnhMetaRecord, nHandles);
                             Marshal.FreeHGlobal(ipEnhMetaRecord);
                         }
@@ -612,10 +612,10 @@ namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Modules.Print
 
                 System.IntPtr patternBrush = WIN32API.CreatePatternBrush(dstBmp);
 
-                System.IntPtr[] converterdTables = new System.IntPtr[nHandles];
-                Marshal.Copy(lpHandletable, converterdTables, 0, (int)nHandles);
-                converterdTables[cmbr.ihBrush] = patternBrush;
-                Marshal.Copy(converterdTables, 0, lpHandletable, (int)nHandles);
+                System.IntPtr[] convertedTables = new System.IntPtr[nHandles];
+                Marshal.Copy(lpHandletable, convertedTables, 0, (int)nHandles);
+                convertedTables[cmbr.ihBrush] = patternBrush;
+                Marshal.Copy(convertedTables, 0, lpHandletable, (int)nHandles);
 
                 WIN32API.DeleteObject(WIN32API.SelectObject(dstDC, dstBmpOld));
                 WIN32API.DeleteDC(dstDC);
