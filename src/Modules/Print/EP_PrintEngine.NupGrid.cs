@@ -37,8 +37,8 @@ namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Modules.Print
 
 			// Each cell is a third of the area, so a 300 x 450 area gives cells of 100 x 150
 			// whatever the page's own aspect ratio.
-			float w = (float)area.Width / 3.0f;
-			float h = (float)area.Height / 3.0f;
+			float w = area.Width / 3.0f;
+			float h = area.Height / 3.0f;
 
 			// Column and row origins are built by adding w and h, so the last cell ends at
 			// area.Right and area.Bottom up to float rounding.
@@ -64,9 +64,7 @@ namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Modules.Print
 
 			// The order is read from _nup on every call, so the same area can give a different
 			// slot order if the setting changes between calls.
-			EP_NupOrderType type = _nup.NupOrder;
-
-			switch (type)
+			switch (_nup.NupOrder)
 			{
 				// These three orders share one row-major layout starting top-left: slots 0, 1, 2
 				// fill the top row left to right.
@@ -149,8 +147,8 @@ namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Modules.Print
 			Dictionary<int, RectangleF> lstArea = new Dictionary<int, RectangleF>();
 
 			// Each cell is a quarter of the area, so a 400 x 600 area gives cells of 100 x 150.
-			float w = (float)area.Width / 4.0f;
-			float h = (float)area.Height / 4.0f;
+			float w = area.Width / 4.0f;
+			float h = area.Height / 4.0f;
 			float leftx = area.X;
 			float midx1 = leftx + w;
 			float midx2 = midx1 + w;
@@ -179,9 +177,7 @@ namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Modules.Print
 			RectangleF rm2_m3 = new RectangleF(midx2, midy3, w, h);
 			RectangleF rr_m3 = new RectangleF(midx3, midy3, w, h);
 
-			EP_NupOrderType type = _nup.NupOrder;
-
-			switch (type)
+			switch (_nup.NupOrder)
 			{
 				// Row-major from the top-left: slots 0 to 3 fill the top row left to right.
 				case EP_NupOrderType.UptoDown:
