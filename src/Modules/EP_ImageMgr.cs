@@ -319,14 +319,14 @@ namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Modules
 
                 if (IsGetValue)
                 {
-                    string sjobud = string.Empty;
+                    string sourcejobid = string.Empty;
                     int sourcepage = 0;
                     //多选时相当于依次对Page进行移动
                     foreach (ListViewItem item in e.SourceNode)
                     {
                         if (item.SubItems.Count >= 6)
                         {
-                            sjobud = item.SubItems[1].Text;
+                            sourcejobid = item.SubItems[1].Text;
 
                             IsGetValue = int.TryParse(item.SubItems[3].Text, out sourcepage);
                             if (IsGetValue)
@@ -336,7 +336,7 @@ namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Modules
                                 {
                                     // In insert-before mode the target stays the same, so each
                                     // selected page goes just before it, in selection order.
-                                    this.MovePage(sjobud, sourcepage, targetjobid, targetpage, e.IsBefore);
+                                    this.MovePage(sourcejobid, sourcepage, targetjobid, targetpage, e.IsBefore);
                                 }
                                 else
                                 {
@@ -344,8 +344,8 @@ namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Modules
                                     // just moved. This keeps a multi-page selection in its
                                     // original order, where each page would otherwise end up right
                                     // after the target in reverse order.
-                                    this.MovePage(sjobud, sourcepage, targetjobid, targetpage, e.IsBefore);
-                                    targetjobid = sjobud;
+                                    this.MovePage(sourcejobid, sourcepage, targetjobid, targetpage, e.IsBefore);
+                                    targetjobid = sourcejobid;
                                     targetpage = sourcepage;
                                 }
 
@@ -1320,16 +1320,16 @@ namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Modules
         /// <summary>
         /// Page移动/拷贝共通
         /// </summary>
-        /// <param name="sourcejobud"></param>
+        /// <param name="sourcejobid"></param>
         /// <param name="sourcepage"></param>
         /// <param name="targetjobid"></param>
         /// <param name="targetpage"></param>
         /// <param name="isBefore"></param>
         /// <param name="isMove"></param>
-        private void MoveOrCopyPageEngine(string sourcejobud, int sourcepage, string targetjobid, int targetpage, bool isBefore, bool isMove)
+        private void MoveOrCopyPageEngine(string sourcejobid, int sourcepage, string targetjobid, int targetpage, bool isBefore, bool isMove)
         {
             //取得sourceindex位置对应的画面(已考虑删除的Page)
-            int sourceindex = this.IndexOfPageInfo(sourcejobud, sourcepage);
+            int sourceindex = this.IndexOfPageInfo(sourcejobid, sourcepage);
             //取得targetindex位置对应的画面(已考虑删除的Page)
             int targetindex = this.IndexOfPageInfo(targetjobid, targetpage);
             // If either page is not found, or source and target are the same page, nothing
