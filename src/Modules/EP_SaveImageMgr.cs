@@ -61,7 +61,7 @@ namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Modules
 		/// <summary>
 		/// サムネイルファイル名
 		/// </summary>
-		public string ThumnailFile
+		public string ThumbnailFile
 		{
 			get { return _pageinfo.ThumbnailFile; }
 		}
@@ -408,18 +408,18 @@ namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Modules
 			Log.StartPublicMethod(null);
 
 			//プラグイン情報の取得
-			SaveImagePluginInfo[] ResExecuteInfoArray = SaveImagePluginInfo.FindPlugins().ToArray();
+			SaveImagePluginInfo[] pluginInfoArray = SaveImagePluginInfo.FindPlugins().ToArray();
 
 			lock (this)
 			{
 				// Each call replaces the whole list with new plugin instances, and instances from
 				// an earlier call are no longer held here.
-				this._fileAccessPluginList = new List<IFileAccess>(ResExecuteInfoArray.Length);
+				this._fileAccessPluginList = new List<IFileAccess>(pluginInfoArray.Length);
 
-				for (Int32 i = 0; i < ResExecuteInfoArray.Length; i++)
+				for (Int32 i = 0; i < pluginInfoArray.Length; i++)
 				{
 					// The plugin list keeps the same order as FindPlugins returned.
-					this._fileAccessPluginList.Add(ResExecuteInfoArray[i].CreateInstance(null));
+					this._fileAccessPluginList.Add(pluginInfoArray[i].CreateInstance(null));
 				}
 			}
 
@@ -437,15 +437,15 @@ namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Modules
 			Log.StartPublicMethod(null);
 
 			//プラグイン情報の取得
-			SaveImagePluginInfo[] ResExecuteInfoArray = SaveImagePluginInfo.FindPlugins().ToArray();
+			SaveImagePluginInfo[] pluginInfoArray = SaveImagePluginInfo.FindPlugins().ToArray();
 
 			lock (this)
 			{
-				this._fileAccessPluginList = new List<IFileAccess>(ResExecuteInfoArray.Length);
+				this._fileAccessPluginList = new List<IFileAccess>(pluginInfoArray.Length);
 
-				for (Int32 i = 0; i < ResExecuteInfoArray.Length; i++)
+				for (Int32 i = 0; i < pluginInfoArray.Length; i++)
 				{
-					this._fileAccessPluginList.Add(ResExecuteInfoArray[i].CreateInstance(iFileAccHost));
+					this._fileAccessPluginList.Add(pluginInfoArray[i].CreateInstance(iFileAccHost));
 				}
 			}
 
@@ -516,11 +516,11 @@ namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Modules
 			string tmp = string.Empty;
 			// The plugin of each filter, in filter order, since a plugin may offer several.
 			List<IFileAccess> filterPlugins = new List<IFileAccess>();
-			foreach (IFileAccess ter in plugins)
+			foreach (IFileAccess plugin in plugins)
 			{
-				foreach (FileFilter file in ter.SaveFileFilters)
+				foreach (FileFilter file in plugin.SaveFileFilters)
 				{
-					filterPlugins.Add(ter);
+					filterPlugins.Add(plugin);
 					// The separator goes only between filters, so the string never starts with
 					// one.
 					if (0 != tmp.Length)

@@ -115,7 +115,7 @@ namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Modules.EMFWriter
 		/// <summary>
 		/// True only when document info was loaded and carries the thumbnail flag.
 		/// </summary>
-		public bool hasThumnail()
+		public bool hasThumbnail()
 		{
 			bool ret = false;
 			if ( ewiDocInfo != null &&
