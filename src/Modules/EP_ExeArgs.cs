@@ -142,7 +142,7 @@ namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Modules
 				FileInfo fileInfo = new FileInfo(exeName);//convert string path to fileInfo object
 				exeName = fileInfo.Name;//Get the File name only.				
 				
-				// This is never set to true in the shown code, so the else branch that stores a
+				// This is never set to true, so the else branch that stores a
 				// pending arg is not reached.
 				bool bOmitArgValue = false;//Determine if Storing Execute name or Jobs
 				
