@@ -58,56 +58,56 @@ namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Modules
         public void UpdateWidth()
         {
             // 文字列の幅を計算するために、グラフィックスの作成
-            Graphics sender = this.CreateGraphics();
+            Graphics g = this.CreateGraphics();
 
             // スペースが入った分ちょっと広げておく
             float temp = 0;
             // With no selected item the text is empty, so the box takes MINWIDTH.
-            temp = sender.MeasureString(Convert.ToString(SelectedItem), Font).Width;
+            temp = g.MeasureString(Convert.ToString(SelectedItem), Font).Width;
             // Adds 30 px of padding. For example, a measured width of 120.4 becomes 150.4, which
             // rounds to 150. Decimal rounding goes to even, so 150.5 also gives 150.
             temp += 30;
             // 浮動小数点数の丸め
-            int Width = (int)Math.Round((decimal)temp);
-            if (Width > System.Windows.Forms.Screen.GetWorkingArea(this).Width)
+            int newwidth = (int)Math.Round((decimal)temp);
+            if (newwidth > System.Windows.Forms.Screen.GetWorkingArea(this).Width)
             {
-                Width = System.Windows.Forms.Screen.GetWorkingArea(this).Width;
+                newwidth = System.Windows.Forms.Screen.GetWorkingArea(this).Width;
             }
             // The limits apply in order: working area, then MAXWIDTH, then MINWIDTH. Because
             // MINWIDTH comes last, it wins if it is larger than the other limits.
-            if (Width >= MAXWIDTH)
+            if (newwidth >= MAXWIDTH)
             {
-                Width = MAXWIDTH;
+                newwidth = MAXWIDTH;
             }
 
             // combobox widthの変更
-            if (Width > MINWIDTH)
+            if (newwidth > MINWIDTH)
             {
-                this.Width = Width;
+                this.Width = newwidth;
             }
             else
             {
                 this.Width = MINWIDTH;
             }
 
-            sender.Dispose();
+            g.Dispose();
         }
 
         /// <summary>
-        /// 文字列（sender.MeasureString(DropDownWidth)）で比較して
+        /// 文字列（g.MeasureString(DropDownWidth)）で比較して
         /// Comboboxの幅をかえます。
         /// </summary>
         public void UpdateDropDownWidth()
         {
             // 文字列の幅を計算するために、グラフィックスの作成
-            Graphics sender = this.CreateGraphics();
+            Graphics g = this.CreateGraphics();
 
             // スペースが入っているので少し幅を広げておく
             float temp = 0;
             // With no items the width stays 0, so only the 30 px padding is measured.
             foreach (object item in this.Items)
             {
-                temp = Math.Max(temp, sender.MeasureString(item.ToString(), Font).Width);
+                temp = Math.Max(temp, g.MeasureString(item.ToString(), Font).Width);
             }
             temp += 30;
             // 浮動小数点数の丸め
@@ -140,7 +140,7 @@ namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Modules
                 DropDownWidth = MINWIDTH;
             }
 
-            sender.Dispose();
+            g.Dispose();
         }
     }
 }
