@@ -95,7 +95,7 @@ namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Modules
 
             if (pastetext != null)
             {
-                string inputtext = GetPermitedString(pastetext, InhibitChars);
+                string inputtext = GetPermittedString(pastetext, InhibitChars);
 
                 // Trimmed to MaxLength, taking into account the selection being replaced. Example:
                 // MaxLength 10, Text 8, selection 2, paste 6 gives 8+6-2=12>10, so the first 4
@@ -140,7 +140,7 @@ namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Modules
         /// </summary>
         /// <param name="stTarget">調査対象文字列</param>
         /// <param name="chInhibits">NG文字配列</param>
-        private static string GetPermitedString(string stTarget, char[] chInhibits)
+        private static string GetPermittedString(string stTarget, char[] chInhibits)
         {
             StringBuilder allowString = new StringBuilder();
 
