@@ -79,22 +79,22 @@ namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Modules.Plugins
         public IFileAccess CreateInstance(IFileAccessHost host)
         {
             Log.StartPublicMethod();
-            IFileAccess object2return = null;
+            IFileAccess ret = null;
 
             try
             {
                 Assembly assembly = System.Reflection.Assembly.LoadFrom(this.Location);
-                IFileAccess reader = (IFileAccess)assembly.CreateInstance(this.ClassName);
-                reader.FileAccHost = host;
-                object2return = reader;
+                IFileAccess fileAccess = (IFileAccess)assembly.CreateInstance(this.ClassName);
+                fileAccess.FileAccHost = host;
+                ret = fileAccess;
             }
             catch
             {
-                object2return = null;
+                ret = null;
             }
 
             Log.EndPublicMethod();
-            return object2return;
+            return ret;
 
         }
 
