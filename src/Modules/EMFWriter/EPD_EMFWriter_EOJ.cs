@@ -376,9 +376,7 @@ namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Modules.EMFWriter
 		/// </summary>
 		private uint readVersion(EPD_BinaryReader reader)
 		{
-			uint ret = reader.ReadUInt32();
-
-			return ret;
+			return reader.ReadUInt32();
 		}
 
 		/// <summary>
