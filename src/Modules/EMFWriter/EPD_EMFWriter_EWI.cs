@@ -169,8 +169,7 @@ namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Modules.EMFWriter
 		}
 		private UInt32 readFileSize(EPD_BinaryReader reader)
 		{
-			UInt32 ret = reader.ReadUInt32();
-			return ret;
+			return reader.ReadUInt32();
 		}
 		private EPD_EMFWriter_EWI_HEADER readHeader(EPD_BinaryReader reader)
 		{
@@ -223,7 +222,7 @@ namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Modules.EMFWriter
 						readSYSTEMTIME(reader, ref ct1);
 						di.CreatedTime		= ct1;
 						di.DocumentName		= reader.ReadStringUnicode(EPD_EMFWriter_EWI_DOCINFO_1.DOCUMENTNAMESIZE);
-						di.ThumbnaileFile	= reader.ReadStringUnicode(EPD_EMFWriter_EWI_DOCINFO_1.THUMBNAILNAMESIZE);
+						di.ThumbnailFile	= reader.ReadStringUnicode(EPD_EMFWriter_EWI_DOCINFO_1.THUMBNAILNAMESIZE);
 						break;
 					case 2:
 						di.Flags			= (EPD_EMFWriter_EWI_DOCINFO_Flags)reader.ReadUInt32();
@@ -234,7 +233,7 @@ namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Modules.EMFWriter
 						readSYSTEMTIME(reader, ref ct2);
 						di.CreatedTime		= ct2;
 						di.DocumentName		= reader.ReadStringUnicode(EPD_EMFWriter_EWI_DOCINFO_1.DOCUMENTNAMESIZE);
-						di.ThumbnaileFile	= reader.ReadStringUnicode(EPD_EMFWriter_EWI_DOCINFO_1.THUMBNAILNAMESIZE);
+						di.ThumbnailFile	= reader.ReadStringUnicode(EPD_EMFWriter_EWI_DOCINFO_1.THUMBNAILNAMESIZE);
 						di.Copies			= reader.ReadInt16();
 						di.Collate			= reader.ReadInt16();
 						break;
@@ -247,7 +246,7 @@ namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Modules.EMFWriter
 						readSYSTEMTIME(reader, ref ct3);
 						di.CreatedTime		= ct3;
 						di.DocumentName		= reader.ReadStringUnicode(EPD_EMFWriter_EWI_DOCINFO_1.DOCUMENTNAMESIZE);
-						di.ThumbnaileFile	= reader.ReadStringUnicode(EPD_EMFWriter_EWI_DOCINFO_1.THUMBNAILNAMESIZE);
+						di.ThumbnailFile	= reader.ReadStringUnicode(EPD_EMFWriter_EWI_DOCINFO_1.THUMBNAILNAMESIZE);
 						break;
 				}
 			}

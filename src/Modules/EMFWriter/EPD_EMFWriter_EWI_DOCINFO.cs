@@ -59,7 +59,7 @@ namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Modules.EMFWriter
             get { return this.szDocumentName; }
             set { this.szDocumentName = value; }
         }
-        public string ThumbnaileFile
+        public string ThumbnailFile
         {
             get { return this.szThumbnailFile; }
             set { this.szThumbnailFile = value; }
@@ -114,7 +114,7 @@ namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Modules.EMFWriter
             this.OwnerName = docinfo.OwnerName;
             this.CreatedTime = docinfo.CreatedTime;
             this.DocumentName = docinfo.DocumentName;
-            this.ThumbnaileFile = docinfo.ThumbnaileFile;
+            this.ThumbnailFile = docinfo.ThumbnailFile;
             this.sCopies = docinfo.Copies;
             this.sCollate = docinfo.Collate;
         }
