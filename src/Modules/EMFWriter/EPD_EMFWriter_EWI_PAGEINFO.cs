@@ -1,6 +1,5 @@
 using System;
 using Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Common;
-using S_WIN = Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Common.WIN32API;
 using Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Properties;
 using System.Security.Permissions;
 
