@@ -169,7 +169,7 @@ namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Forms.MainForms
             {
                 // 初期値textboxは編集テンプレート名ではない場合
                 this.Textbox_InputTemplateName.Text = EP_Template.getDefaultTemplateName(this._template);
-            }else if (this._template.IsEditting)
+            }else if (this._template.IsEditing)
             {
                 // テンプレートを編集している場合
                 this.Textbox_InputTemplateName.Text = EP_Template.getDefaultTemplateName(this._template);

@@ -608,7 +608,7 @@ namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Forms.MainForms
                         }
                     }
                 }
-                else if (!temp.IsEditting)
+                else if (!temp.IsEditing)
                 {
                     string msg = EasyPrint_Common.MBOX_DELETE_BEFORE + temp.TemplateName + EasyPrint_Common.MBOX_DELETE_AFTER;
                     

@@ -352,7 +352,7 @@ namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Modules.Template
 		/// <summary>
 		/// テンプレートを編集中かどうか
 		/// </summary>
-		public bool IsEditting
+		public bool IsEditing
 		{
 			get
 			{
@@ -665,7 +665,7 @@ namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Modules.Template
 		public EP_Template()
 		{
 			this._templatedata = new EP_TemplateData();
-			// A new template starts with the default name, and IsEditting treats that name as
+			// A new template starts with the default name, and IsEditing treats that name as
 			// still being edited.
 			this._templatedata.templateName = EasyPrint_Common.STRING_DefalutTemplateName;
 			this._templatedata.printerName = string.Empty;
@@ -812,7 +812,7 @@ namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Modules.Template
 			Log.StartPublicMethod(template.TemplateName);
 			#endregion
 
-			string tempilatename;
+			string templatename;
 			DialogResult dr = DialogResult.OK;
 
 			// 利用する予定のテンプレートファイル名に対して、テンプレートディレクトリを絶対パスにして返す。
@@ -820,11 +820,11 @@ namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Modules.Template
 			{
 				// A name the caller gives is passed through ReplaceFilename. An empty name falls
 				// back to an automatic name built from the printer and settings.
-				tempilatename = EasyPrint_Common.ReplaceFilename(filename);
+				templatename = EasyPrint_Common.ReplaceFilename(filename);
 			}
 			else
 			{
-				tempilatename = getDefaultTemplateName(template);
+				templatename = getDefaultTemplateName(template);
 			}
 
 			// テンプレート格納用のディレクトリが存在しない場合は作る。
@@ -839,10 +839,10 @@ namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Modules.Template
 			{
 				// The template is renamed before it is written, so the stored name always matches
 				// the file name that getTemplatesDir checks when it lists templates.
-				template.TemplateName = tempilatename;
+				template.TemplateName = templatename;
 
 				// 決められたファイル名で、上書き保存する。
-				SaveTemplateFile(EasyPrint_Common.TEMPLATEDIR + tempilatename + EasyPrint_Common.EP_TemplateExt, template, true);
+				SaveTemplateFile(EasyPrint_Common.TEMPLATEDIR + templatename + EasyPrint_Common.EP_TemplateExt, template, true);
 			}
 			else
 			{
