@@ -139,11 +139,9 @@ namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Modules.Template
 		{
 			get
 			{
-				bool isreturn = false;
 				// This throws if paperType is null, which a deserialized file that lacks the
 				// PaperType element can cause.
-				isreturn = this.paperType.IsOriginalPrint;
-				return isreturn;
+				return this.paperType.IsOriginalPrint;
 			}
 		}
 		#endregion
@@ -343,9 +341,7 @@ namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Modules.Template
 		{
 			get
 			{
-				bool isreturn = false;
-				isreturn = this._templatedata.printSettings.IsOriginalPrint;
-				return isreturn;
+				return this._templatedata.printSettings.IsOriginalPrint;
 			}
 		}
 		
