@@ -100,10 +100,10 @@ namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Modules.Template
 
             if (Directory.Exists(EasyPrint_Common.HEADERDIR))
             {
-                foreach (EP_HeaderType ep_f in getHeadersDir(EasyPrint_Common.HEADERDIR))
+                foreach (EP_HeaderType ep_h in getHeadersDir(EasyPrint_Common.HEADERDIR))
                 {
-                    headers.Add(ep_f);
-                    Log.LocalInfoWriteline(ep_f.headerName);
+                    headers.Add(ep_h);
+                    Log.LocalInfoWriteline(ep_h.headerName);
                 }
             }
             return headers;
@@ -232,7 +232,7 @@ namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Modules.Template
             System.Collections.Generic.List<EP_HeaderType> headers = new List<EP_HeaderType>();
             DirectoryInfo FolderInf = new DirectoryInfo(headerDir);
             FileInfo[] fileInfs = FolderInf.GetFiles();
-            EP_HeaderType f;
+            EP_HeaderType h;
             if (fileInfs.Length > 0)
             {
                 try
@@ -241,11 +241,11 @@ namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Modules.Template
                     XmlSerializer xSerializer = new XmlSerializer(typeof(EP_HeaderType));
                     foreach (FileInfo fi in fileInfs)
                     {
-                        f = ReadHeaderFile(fi, xSerializer);
+                        h = ReadHeaderFile(fi, xSerializer);
 
-                        if (f != null)
+                        if (h != null)
                         {
-                            headers.Add(f);
+                            headers.Add(h);
                         }
                     }
                 }

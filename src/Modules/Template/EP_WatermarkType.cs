@@ -340,21 +340,21 @@ namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Modules.Template
                     string fileDir = System.IO.Path.GetDirectoryName(filepath);
                     string fileName = System.IO.Path.GetFileNameWithoutExtension(filepath);
                     string fileExt = System.IO.Path.GetExtension(filepath);
-                    StringBuilder werk = new StringBuilder();
+                    StringBuilder sb = new StringBuilder();
 
                     int ptrn = 0;
                     int maxPtrn = 10;
                     for (ptrn = 1; ptrn < maxPtrn; ptrn++)
                     {
-                        werk.Append(fileDir);
-                        werk.Append(EasyPrint_Common.CODE_DIRECTORYSEPARATOR);
-                        werk.Append(fileName);
-                        werk.Append(EasyPrint_Common.CODE_LEFTARC);
-                        werk.Append(ptrn.ToString());
-                        werk.Append(EasyPrint_Common.CODE_RIGHTARC);
-                        werk.Append(fileExt);
+                        sb.Append(fileDir);
+                        sb.Append(EasyPrint_Common.CODE_DIRECTORYSEPARATOR);
+                        sb.Append(fileName);
+                        sb.Append(EasyPrint_Common.CODE_LEFTARC);
+                        sb.Append(ptrn.ToString());
+                        sb.Append(EasyPrint_Common.CODE_RIGHTARC);
+                        sb.Append(fileExt);
 
-                        pathname = werk.ToString();
+                        pathname = sb.ToString();
                         if (System.IO.File.Exists(pathname) == false)
                         {
                             watermark.watermarkName = fileName
@@ -365,7 +365,7 @@ namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Modules.Template
                             break;
                         }
 
-                        werk = new StringBuilder();
+                        sb = new StringBuilder();
                     }
 
                     // All nine suffixes taken: the loop ends with ptrn equal to 10, and the save
