@@ -8,7 +8,7 @@ namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Forms.PrintConfig
      System.Security.Permissions.PermissionSet(System.Security.Permissions.SecurityAction.InheritanceDemand, Name = "FullTrust")]
 	public class HeaderDialogProxy
 	{
-		#region —Ï??ê???????
+		#region Fields
 
 		private HeaderDialog _headerDialog = null;
 		private EP_HeaderType _header = null;
@@ -18,14 +18,14 @@ namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Forms.PrintConfig
 		#endregion
 
 
-		#region public event —Ï??ê???????
+		#region public events
 
 		public event HeaderInformationChangedEventHandler HeaderInformationChangedEvent = null;
 		public event PrintOptionsChangedEventHandler PrintOptionsChangedEvent = null;
 
 		#endregion
 
-		#region —Ò????ù????é??????e????????p??
+		#region Properties
 
 		/// <summary>
 		/// Before the dialog exists, reads and writes go to the cached _header; afterwards they go
@@ -79,7 +79,7 @@ namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Forms.PrintConfig
 			}
 		}
 		#endregion
-		#region — public —v ?  —Ì ?à
+		#region Constructor and methods
 
 		public HeaderDialogProxy ()
 		{
