@@ -83,7 +83,7 @@ namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Forms.PageOperation
         {
             if (this.PageNodeSelectedChangedEvent != null)
             {
-                this.PageNodeSelectedChangedEvent(this, (PageNodeSelectedChangedEventArgs)e);
+                this.PageNodeSelectedChangedEvent(this, e);
             }
         }
 
@@ -93,7 +93,7 @@ namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Forms.PageOperation
         {
             if (this.PageNodeRotateChangedEvent != null)
             {
-                this.PageNodeRotateChangedEvent(this, (PageNodeRotateChangedEventArgs)e);
+                this.PageNodeRotateChangedEvent(this, e);
             }
         }
 
@@ -103,7 +103,7 @@ namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Forms.PageOperation
         {
             if (this.PageNodeLocationChangedEvent != null)
             {
-                this.PageNodeLocationChangedEvent(this, (PageNodeLocationChangedEventArgs)e);
+                this.PageNodeLocationChangedEvent(this, e);
             }
         }
 
@@ -113,7 +113,7 @@ namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Forms.PageOperation
         {
             if (this.PageNodeCheckBoxChangedEvent != null)
             {
-                this.PageNodeCheckBoxChangedEvent(this, (PageNodeCheckBoxChangedEventArgs)e);
+                this.PageNodeCheckBoxChangedEvent(this, e);
             }
         }
 
@@ -123,7 +123,7 @@ namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Forms.PageOperation
         {
             if (this.PageNodeBlankInsertedEvent != null)
             {
-                this.PageNodeBlankInsertedEvent(this, (PageNodeBlankInsertedEventArgs)e);
+                this.PageNodeBlankInsertedEvent(this, e);
             }
         }
 
@@ -133,7 +133,7 @@ namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Forms.PageOperation
         {
             if (this.PageNodeDeletedEvent != null)
             {
-                this.PageNodeDeletedEvent(this, (PageNodeDeletedEventArgs)e);
+                this.PageNodeDeletedEvent(this, e);
             }
         }
 
@@ -143,7 +143,7 @@ namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Forms.PageOperation
         {
             if (this.PageNodeRestoredEvent != null)
             {
-                this.PageNodeRestoredEvent(this, (PageNodeRestoredEventArgs)e);
+                this.PageNodeRestoredEvent(this, e);
             }
         }
 
@@ -958,7 +958,6 @@ namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Forms.PageOperation
             // Creates the placeholder once per drag and caches it in this._lastitem. While
             // _isLastItemViewed is set, later calls ignore target and return the cached row.
             // ItemDrag removes it and resets the flag when the drag ends.
-            ListViewItem _lastitem = null;
             if (target != null && !_isLastItemViewed)
             {
                 // ページ操作部に最終行を表示中とする
@@ -980,8 +979,7 @@ namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Forms.PageOperation
                 this._lastitem.Checked = target.Checked;
             }
 
-            _lastitem = this._lastitem;
-            return _lastitem;
+            return this._lastitem;
         }
 
         /// <summary>
