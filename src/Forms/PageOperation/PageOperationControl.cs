@@ -300,11 +300,11 @@ namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Forms.PageOperation
 
                         string _blankpagename = EasyPrint_Common.STRING_BlankPage;
 
-                        string _printstatus;
-                        bool _isprint = true;
+                        string _blankstatus;
+                        bool _isblank = true;
                         // A "True" in subitem 4 is what marks the row as blank for GetImageIndex
                         // and DeletePages.
-                        _printstatus = _isprint.ToString();
+                        _blankstatus = _isblank.ToString();
 
                         string _blanktag = EasyPrint_Common.STRING_BlankPage;
                         // A blank's page number is one past visible plus deleted pages; for
@@ -344,7 +344,7 @@ namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Forms.PageOperation
 
                         int _angle = 0;
 
-                        string[] _temparray = new string[] { _blankpagename, _jobid, _fullpath, _pageno, _printstatus, _angle.ToString() };
+                        string[] _temparray = new string[] { _blankpagename, _jobid, _fullpath, _pageno, _blankstatus, _angle.ToString() };
                         _blanknode = new ListViewItem(_temparray, _imageindex);
 
                         // ブランクページを挿入する
@@ -398,8 +398,8 @@ namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Forms.PageOperation
                             // and the first unselected checked row is preferred. Example: row 0
                             // unchecked, row 1 checked, row 2 unchecked, rows 3–4 selected. The
                             // scan records row 2 as fallback and then picks row 1.
-                            ListViewItem _forcusitem_front = null;
-                            ListViewItem _forcusitem_behind = null;
+                            ListViewItem _focusitem_front = null;
+                            ListViewItem _focusitem_behind = null;
                             int _firstselectedindex = ListView_PageOperation.SelectedItems[0].Index;
 
                             // 選択位置から前のページノードを取得
@@ -409,14 +409,14 @@ namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Forms.PageOperation
 
                                 if (!_listitem.Selected)
                                 {
-                                    if (_forcusitem_behind == null)
+                                    if (_focusitem_behind == null)
                                     {
-                                        _forcusitem_behind = _listitem;
+                                        _focusitem_behind = _listitem;
                                     }
 
                                     if (_listitem.Checked)
                                     {
-                                        _forcusitem_front = _listitem;
+                                        _focusitem_front = _listitem;
                                         break;
                                     }
                                 }
@@ -424,7 +424,7 @@ namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Forms.PageOperation
 
                             // The forward scan runs only if no checked row was found before the
                             // selection; a fallback found by the backward scan is kept.
-                            if (_forcusitem_front == null)
+                            if (_focusitem_front == null)
                             {
                                 // 選択位置から後ろのページノードを取得
                                 for (int _index = _firstselectedindex + 1; _index < ListView_PageOperation.Items.Count; _index++)
@@ -433,14 +433,14 @@ namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Forms.PageOperation
 
                                     if (!_listitem.Selected)
                                     {
-                                        if (_forcusitem_behind == null)
+                                        if (_focusitem_behind == null)
                                         {
-                                            _forcusitem_behind = _listitem;
+                                            _focusitem_behind = _listitem;
                                         }
 
                                         if (_listitem.Checked)
                                         {
-                                            _forcusitem_front = _listitem;
+                                            _focusitem_front = _listitem;
                                             break;
                                         }
                                     }
@@ -450,19 +450,19 @@ namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Forms.PageOperation
                             foreach (ListViewItem _deleteitem in ListView_PageOperation.SelectedItems)
                             {
                                 ListViewItem _compareitem = null;
-                                string _selecteditem_jobtext = _deleteitem.SubItems[0].Text;
-                                string _selecteditem_fullpath = _deleteitem.SubItems[1].Text;
+                                string _selecteditem_nodetext = _deleteitem.SubItems[0].Text;
+                                string _selecteditem_jobid = _deleteitem.SubItems[1].Text;
 
                                 // 切り取りリストに存在するかチェック
                                 foreach (ListViewItem _cutitem in _cutitemlist)
                                 {
-                                    string _cutitem_jobtext = _cutitem.SubItems[0].Text;
-                                    string _cutitem_fullpath = _cutitem.SubItems[1].Text;
+                                    string _cutitem_nodetext = _cutitem.SubItems[0].Text;
+                                    string _cutitem_jobid = _cutitem.SubItems[1].Text;
 
                                     // A cut page matches on subitems 0 and 1 (display text and job
                                     // id). Its normal icon is restored and it leaves the cut list
                                     // before being deleted.
-                                    if (string.Compare(_selecteditem_fullpath, _cutitem_fullpath) == 0 && string.Compare(_selecteditem_jobtext, _cutitem_jobtext) == 0)
+                                    if (string.Compare(_selecteditem_jobid, _cutitem_jobid) == 0 && string.Compare(_selecteditem_nodetext, _cutitem_nodetext) == 0)
                                     {
                                         int _cutimageidx = GetImageIndex(_cutitem);
                                         if (_cutimageidx >= 0)
@@ -498,18 +498,18 @@ namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Forms.PageOperation
                                 ListView_PageOperation.Items.Remove(_deleteitem);
 
                                 // 削除ページリストにも追加する
-                                bool _isdumy = false;
+                                bool _isblank = false;
                                 // Subitem 4 parses as True only for blank pages, which are
                                 // reported in _deletenodes but never kept for restore. An
                                 // unparsable value, or a row with fewer than six subitems, counts
                                 // as a captured page.
                                 if (_deleteitem.SubItems.Count >= 6 &&
-                                    !bool.TryParse(_deleteitem.SubItems[4].Text, out _isdumy))
+                                    !bool.TryParse(_deleteitem.SubItems[4].Text, out _isblank))
                                 {
-                                    _isdumy = false;
+                                    _isblank = false;
                                 }
 
-                                if (!_isdumy)
+                                if (!_isblank)
                                 {
                                     _deletedpagelist.AddLast(_deleteitem);
                                 }
@@ -521,13 +521,13 @@ namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Forms.PageOperation
                             // Listeners receive every removed row, blank pages included.
                             this.OnPageNodeDeletedEvent(new PageNodeDeletedEventArgs(_deletenodes));
 
-                            if (_forcusitem_front != null)
+                            if (_focusitem_front != null)
                             {
-                                _forcusitem_front.Selected = true;
+                                _focusitem_front.Selected = true;
                             }
-                            else if (_forcusitem_behind != null)
+                            else if (_focusitem_behind != null)
                             {
-                                _forcusitem_behind.Selected = true;
+                                _focusitem_behind.Selected = true;
                             }
 
                             // Restore is enabled only while _deletedpagelist holds something;
@@ -705,7 +705,7 @@ namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Forms.PageOperation
         /// </summary>
         /// <param name="maskbmp">マスク画像</param>
         /// <returns>マスク画像</returns>
-        private Bitmap GetIcomMask(Bitmap maskbmp)
+        private Bitmap GetIconMask(Bitmap maskbmp)
         {
             // Turns every pixel other than exact ARGB(0,0,0,0) into opaque white, in place, and
             // returns the same bitmap. GetCutImage passes a clone for this reason.
@@ -730,7 +730,7 @@ namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Forms.PageOperation
 
             // Only an all-zero pixel counts as transparent; a pixel with alpha 0 but any colour
             // bits set is also whitened.
-            Color _Transclolor = Color.FromArgb(0, 0, 0, 0);          // 透明色の生成
+            Color _Transcolor = Color.FromArgb(0, 0, 0, 0);          // 透明色の生成
                                                                       // アイコンの下地の色を白く(見えなくする)
             byte _Transalpha = Color.White.A;
             byte _Transred = Color.White.R;
@@ -750,7 +750,7 @@ namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Forms.PageOperation
                     // ピクセルはB,G,R,Aの順に並んでいる
                     Color _targetPixColor = Color.FromArgb((int)_byteInfo[_pixelpos + 3], (int)_byteInfo[_pixelpos + 2], (int)_byteInfo[_pixelpos + 1], (int)_byteInfo[_pixelpos]);
                     // 透明部分と黒い部分
-                    if (_targetPixColor != _Transclolor)
+                    if (_targetPixColor != _Transcolor)
                     {
                         // 透明以外を白くする
                         _byteInfo[_pixelpos + 3] = _Transalpha;
@@ -778,11 +778,11 @@ namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Forms.PageOperation
         /// <returns>半透明アイコン</returns>
         private Bitmap GetCutImage(Bitmap bmp)
         {
-            // Builds the faded icon for cut pages: the white silhouette from GetIcomMask, then the
-            // original drawn over it at half alpha. Two clones are taken because GetIcomMask
+            // Builds the faded icon for cut pages: the white silhouette from GetIconMask, then the
+            // original drawn over it at half alpha. Two clones are taken because GetIconMask
             // overwrites its input.
             Bitmap _srcimg = (Bitmap)bmp.Clone();
-            Bitmap _maskimg = GetIcomMask(_srcimg);
+            Bitmap _maskimg = GetIconMask(_srcimg);
             Bitmap _destimg = (Bitmap)bmp.Clone();
             Bitmap _compimg = new Bitmap(_destimg.Width, _destimg.Height, PixelFormat.Format32bppArgb);
             Graphics _comgra = Graphics.FromImage(_compimg);
@@ -793,19 +793,19 @@ namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Forms.PageOperation
             _comgra.DrawImage(_maskimg, new Rectangle(0, 0, _maskimg.Width, _maskimg.Height));
 
             // 色の割合の設定
-            ColorMatrix _colormarix = new ColorMatrix();
-            _colormarix.Matrix00 = 1.0F;  // 変更する色を決める　Red 
-            _colormarix.Matrix11 = 1.0F;  // 変更する色を決める　Green
-            _colormarix.Matrix22 = 1.0F;  // 変更する色を決める　Blue
+            ColorMatrix _colormatrix = new ColorMatrix();
+            _colormatrix.Matrix00 = 1.0F;  // 変更する色を決める　Red 
+            _colormatrix.Matrix11 = 1.0F;  // 変更する色を決める　Green
+            _colormatrix.Matrix22 = 1.0F;  // 変更する色を決める　Blue
             // Matrix33 scales alpha only: an opaque pixel (255) is drawn at about 128, and the
             // colour channels are unchanged.
-            _colormarix.Matrix33 = 0.5F;  // 透明度
-            _colormarix.Matrix44 = 1.0F;  // ガンマ値
+            _colormatrix.Matrix33 = 0.5F;  // 透明度
+            _colormatrix.Matrix44 = 1.0F;  // ガンマ値
 
             // 画像の属性値
             ImageAttributes _ia = new ImageAttributes();
             // 属性値の設定
-            _ia.SetColorMatrix(_colormarix);
+            _ia.SetColorMatrix(_colormatrix);
 
             // 画像（画面）に対して色を付ける
             _comgra.DrawImage(_destimg, new Rectangle(0, 0, _destimg.Width, _destimg.Height), 0, 0, _destimg.Width, _destimg.Height, GraphicsUnit.Pixel, _ia);
@@ -909,7 +909,7 @@ namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Forms.PageOperation
         /// 対象のアイテムを上下反転する。
         /// </summary>
         /// <param name="item">対象アイテム</param>
-        private void DoLInvertRotation(ListViewItem item)
+        private void DoInvertRotation(ListViewItem item)
         {
             if (item != null && item.SubItems.Count >= 6)
             {
@@ -969,7 +969,7 @@ namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Forms.PageOperation
                 // Subitems 3 and 4 of the target must parse, or this throws. The placeholder
                 // copies the target's job, page number and angle, but subitem 4 is always "False".
                 int _pageno = int.Parse(target.SubItems[3].Text);
-                bool _isprintoff = bool.Parse(target.SubItems[4].Text);
+                bool _isblank = bool.Parse(target.SubItems[4].Text);
                 string _angletext = target.SubItems[5].Text;
 
                 string[] _temparray = new string[] { _endednodename, _jobid, _fullpath, _pageno.ToString(), false.ToString(), _angletext };
@@ -993,12 +993,12 @@ namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Forms.PageOperation
 
             if (item != null && item.SubItems.Count >= 6)
             {
-                string _fullpath = item.SubItems[1].Text;
-                bool _isprintoff = bool.Parse(item.SubItems[4].Text);
+                string _jobid = item.SubItems[1].Text;
+                bool _isblank = bool.Parse(item.SubItems[4].Text);
                 EP_ImageMgrPageInfo.RotateType _angletype =
                             (EP_ImageMgrPageInfo.RotateType)uint.Parse(item.SubItems[5].Text);
 
-                string _key = _isprintoff ? EasyPrint_Common.STRING_BlankPage : _fullpath;
+                string _key = _isblank ? EasyPrint_Common.STRING_BlankPage : _jobid;
 
                 switch (_angletype)
                 {
@@ -1036,8 +1036,8 @@ namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Forms.PageOperation
 
             if (item != null && item.SubItems.Count >= 6)
             {
-                string _fullpath = item.SubItems[1].Text;
-                bool _isprintoff = bool.Parse(item.SubItems[4].Text);
+                string _jobid = item.SubItems[1].Text;
+                bool _isblank = bool.Parse(item.SubItems[4].Text);
                 EP_ImageMgrPageInfo.RotateType _angletype =
                             (EP_ImageMgrPageInfo.RotateType)uint.Parse(item.SubItems[5].Text);
 
@@ -1045,7 +1045,7 @@ namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Forms.PageOperation
                 // rotation suffix. For example, a captured page of job "7" turned right looks up
                 // "7" + RotateRightImageString. Only keys registered by AddPageList or
                 // AddBlankNode exist, so anything else gives -1.
-                string _key = _isprintoff ? EasyPrint_Common.STRING_BlankPage : _fullpath;
+                string _key = _isblank ? EasyPrint_Common.STRING_BlankPage : _jobid;
 
                 switch (_angletype)
                 {
@@ -1616,7 +1616,7 @@ namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Forms.PageOperation
             {
                 foreach (ListViewItem _item in ListView_PageOperation.SelectedItems)
                 {
-                    DoLInvertRotation(_item);
+                    DoInvertRotation(_item);
                     _rotateitems.AddLast(_item);
                 }
 
