@@ -1804,7 +1804,7 @@ namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Forms.MainForms
                 return false;
             }
 
-            this.Control_PrintPreview.TabFoword = false;
+            this.Control_PrintPreview.TabForward = false;
 
             //順番保持
             int[] preselectflg = null;
@@ -1886,7 +1886,7 @@ namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Forms.MainForms
             //ProcessDilogKey WM_KEYDOWNで来た向きをキャンセル
             if (_shortcutKeys.Equals(keyData, Keys.Tab) && preselectflg == null && splitContainer1.Focused)
             {
-                Control_PrintPreview.TabFoword = true;
+                Control_PrintPreview.TabForward = true;
                 return false;
             }
 
@@ -2088,7 +2088,7 @@ namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Forms.MainForms
             //ページに合わせる
             else if (_shortcutKeys.Equals(keyData, _shortcutKeys.Zoom_FItPage))
             {
-                Control_PrintPreview.Zoom_FItPage();
+                Control_PrintPreview.Zoom_FitPage();
                 return true;
             }
             

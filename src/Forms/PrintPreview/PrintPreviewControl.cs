@@ -25,7 +25,7 @@ namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Forms.PrintPreview
         private EP_PrintEngine _engine;
         private PreviewMode _previewmode;
         private ShortcutKey _shortcutKeys = null;
-        private bool _tabFoword;
+        private bool _tabForward;
         private IContainer components = null;
         private GroupBox Group_PrintPreview;
         private PictureBox LayoutImage;
@@ -51,11 +51,11 @@ namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Forms.PrintPreview
             }
         }
 
-        public bool TabFoword
+        public bool TabForward
         {
             set
             {
-                _tabFoword = value;
+                _tabForward = value;
             }
         }
 
@@ -504,7 +504,7 @@ namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Forms.PrintPreview
                 }
             }
         }
-        public void Zoom_FItPage()
+        public void Zoom_FitPage()
         {
             Button_FitWindowRatio.Checked = true;
             FitWindow();
@@ -906,15 +906,15 @@ namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Forms.PrintPreview
         /// 使用可能な(Enable)ツールバーアイテムを検索します。
         /// </summary>
         /// <param name="toolBarItems">対象ツールバーアイテム</param>
-        /// <param name="indexNow">現在のcursolContainer.SelectedObject</param>
-        private int serchAvailableItem(ToolStripItem[] toolBarItems, int indexNow, bool foword)
+        /// <param name="indexNow">現在のcursorContainer.SelectedObject</param>
+        private int searchAvailableItem(ToolStripItem[] toolBarItems, int indexNow, bool forward)
         {
             if (toolBarItems == null)
             {
                 return -1;
             }
             int no = -1;
-            if (foword)
+            if (forward)
             {
                 if ((indexNow + 1) < toolBarItems.Length)
                 {
@@ -943,13 +943,13 @@ namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Forms.PrintPreview
                 return false;
             }
 
-            int[] cursolContainer = null;
+            int[] cursorContainer = null;
             var toolStrips = new ToolStrip[] { this.ToolBar_PrintPreview };
             ToolStripItem[][] toolbarItems = new ToolStripItem[toolStrips.Length][];
 
             for (int i = 0; i < toolStrips.Length; i++)
             {
-                List<ToolStripItem> strTsItems = new List<ToolStripItem>();
+                List<ToolStripItem> tsItems = new List<ToolStripItem>();
                 // Separators, labels (including the total-page label), disabled items and hidden
                 // items are skipped. The index order is then the Tab order of what the user can
                 // actually reach.
@@ -960,50 +960,50 @@ namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Forms.PrintPreview
                     if (tsi is ToolStripLabel) { continue; }
                     if (!tsi.Enabled) { continue; }//ツールバー、アイテムのEnableがFalseならば除外
                     if (!tsi.Visible) { continue; }//ツールバー、アイテムのVisibleがFalseならば除外。
-                    strTsItems.Add(tsi);
-                    if (tsi.Selected == true) { cursolContainer = new int[] { i, strTsItems.Count - 1 }; }
+                    tsItems.Add(tsi);
+                    if (tsi.Selected == true) { cursorContainer = new int[] { i, tsItems.Count - 1 }; }
                 }
                 // The overflow button, when shown, is always the last stop. Items moved into
                 // overflow stay reachable through it.
                 if (toolStrips[i].OverflowButton.Enabled && toolStrips[i].OverflowButton.Visible)
                 {
-                    strTsItems.Add(toolStrips[i].OverflowButton);
-                    if (toolStrips[i].OverflowButton.Selected == true) { cursolContainer = new int[] { i, strTsItems.Count - 1 }; }
+                    tsItems.Add(toolStrips[i].OverflowButton);
+                    if (toolStrips[i].OverflowButton.Selected == true) { cursorContainer = new int[] { i, tsItems.Count - 1 }; }
                 }
-                toolbarItems[i] = strTsItems.ToArray();
+                toolbarItems[i] = tsItems.ToArray();
             }
 
-            if (cursolContainer == null)
+            if (cursorContainer == null)
             {
                 for (int i = 0; i < toolbarItems.Length; i++)
                 {
                     if (_shortcutKeys.Equals(keyData, Keys.Tab))
                     {
-                        int idx = serchAvailableItem(toolbarItems[i], -1, true);
+                        int idx = searchAvailableItem(toolbarItems[i], -1, true);
                         if (0 <= idx)
                         {
                             // Nothing on the toolbar is selected yet, so the cursor is seeded one
                             // slot before the first usable item. The Tab step below then advances
                             // onto index 0. With three items this stores -1, and the step gives 0.
-                            cursolContainer = new int[] { i, idx - 1 };
+                            cursorContainer = new int[] { i, idx - 1 };
                             break;
                         }
                     }
                     else
                     {
-                        int idx = serchAvailableItem(toolbarItems[i], toolbarItems[i].Length, false);
+                        int idx = searchAvailableItem(toolbarItems[i], toolbarItems[i].Length, false);
                         if (0 <= idx)
                         {
                             // The Shift+Tab seed sits one slot past the last usable item, so the
                             // step below lands on the last item. With three items this stores 3,
                             // and the step gives 2.
-                            cursolContainer = new int[] { i, idx + 1 };
+                            cursorContainer = new int[] { i, idx + 1 };
                             break;
                         }
                     }
-                    if (cursolContainer != null) { break; }
+                    if (cursorContainer != null) { break; }
                 }
-                if (cursolContainer == null) { return false; }
+                if (cursorContainer == null) { return false; }
             }
             // 今のフォーカス番号=最大、一個前の手前であれば、次の行で「tab」も動かしたいため。
             int[] newContainer = null;
@@ -1011,14 +1011,14 @@ namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Forms.PrintPreview
             {
                 // If Tab is pressed on the last item, this returns false so the key goes on to the
                 // normal handling and focus leaves the toolbar.
-                if ((cursolContainer[1] + 1) < toolbarItems[cursolContainer[0]].Length)
+                if ((cursorContainer[1] + 1) < toolbarItems[cursorContainer[0]].Length)
                 {
-                    int swInt = serchAvailableItem(toolbarItems[cursolContainer[0]], cursolContainer[1], true);
-                    if (swInt < 0)
+                    int itemIndex = searchAvailableItem(toolbarItems[cursorContainer[0]], cursorContainer[1], true);
+                    if (itemIndex < 0)
                     {
                         return false;
                     }
-                    newContainer = new int[] { cursolContainer[0], swInt };
+                    newContainer = new int[] { cursorContainer[0], itemIndex };
                 }
                 else
                 {
@@ -1027,15 +1027,15 @@ namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Forms.PrintPreview
             }
             else if (_shortcutKeys.Equals(keyData, Keys.Tab | Keys.Shift))
             {
-                int swInt = serchAvailableItem(toolbarItems[cursolContainer[0]], cursolContainer[1], false);
-                if (swInt < 0)
+                int itemIndex = searchAvailableItem(toolbarItems[cursorContainer[0]], cursorContainer[1], false);
+                if (itemIndex < 0)
                 {
                     // If Shift+Tab is pressed on the first item, focus moves back to the previous
                     // control on the parent.
                     this.SelectNextControl(this.Parent, false, true, true, true);
                     return false;
                 }
-                newContainer = new int[] { cursolContainer[0], swInt };
+                newContainer = new int[] { cursorContainer[0], itemIndex };
             }
             else
             {
@@ -1070,11 +1070,11 @@ namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Forms.PrintPreview
 
         private void PrintPreviewControl_Enter(object sender, System.EventArgs e)
         {
-            // Entering the control lands on the first item when TabFoword is true, or on the last
+            // Entering the control lands on the first item when TabForward is true, or on the last
             // item for Shift+Tab. Nothing is selected at that point, so the seeding path is always
             // taken.
             ToolBar_PrintPreview.Focus();
-            if (_tabFoword)
+            if (_tabForward)
             {
                 ShortCutOfTheToolBar(Keys.Tab);
             }
