@@ -661,9 +661,7 @@ namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Forms.PrintPreview
         private void ShowRatio(float ratio)
         {
             // Only the combo text changes. The selection and _layoutratio are left as they are.
-            EP_RatioObject ratioItem = new EP_RatioObject(ratio);
-            Combobox_ViewRatio.Text = ratioItem.ToString();
-            ratioItem = null;
+            Combobox_ViewRatio.Text = new EP_RatioObject(ratio).ToString();
         }
         private void ChkPageButton()
         {
@@ -1151,7 +1149,7 @@ namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Forms.PrintPreview
             this.ToolBar_PrintPreview.Text = "toolStrip1";
             this.Button_PrevSheet.DisplayStyle = ToolStripItemDisplayStyle.Image;
             this.Button_PrevSheet.Enabled = false;
-            this.Button_PrevSheet.Image = (Image)Resources._2149;
+            this.Button_PrevSheet.Image = Resources._2149;
             this.Button_PrevSheet.ImageScaling = ToolStripItemImageScaling.None;
             this.Button_PrevSheet.ImageTransparentColor = Color.Magenta;
             this.Button_PrevSheet.Name = "Button_PrevSheet";
@@ -1159,7 +1157,7 @@ namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Forms.PrintPreview
             this.Button_PrevSheet.ToolTipText = MultiLanguage.Default.F400_PrevSheetButtonToolTipText;
             this.Button_NextSheet.DisplayStyle = ToolStripItemDisplayStyle.Image;
             this.Button_NextSheet.Enabled = false;
-            this.Button_NextSheet.Image = (Image)Resources._2148;
+            this.Button_NextSheet.Image = Resources._2148;
             this.Button_NextSheet.ImageScaling = ToolStripItemImageScaling.None;
             this.Button_NextSheet.ImageTransparentColor = Color.Magenta;
             this.Button_NextSheet.Name = "Button_NextSheet";
@@ -1182,14 +1180,14 @@ namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Forms.PrintPreview
             this.Combobox_ViewRatio.Size = MultiLanguage.Default.F400_SelectRatioSize;
             this.Combobox_ViewRatio.ToolTipText = MultiLanguage.Default.F400_SelectRatioToolTipText;
             this.Button_LargeRatio.DisplayStyle = ToolStripItemDisplayStyle.Image;
-            this.Button_LargeRatio.Image = (Image)Resources._2107;
+            this.Button_LargeRatio.Image = Resources._2107;
             this.Button_LargeRatio.ImageScaling = ToolStripItemImageScaling.None;
             this.Button_LargeRatio.ImageTransparentColor = Color.Magenta;
             this.Button_LargeRatio.Name = "Button_LargeRatio";
             this.Button_LargeRatio.Size = new Size(0x1c, 0x1d);
             this.Button_LargeRatio.ToolTipText = MultiLanguage.Default.F400_LargeRatioButtonToolTipText;
             this.Button_SmallRatio.DisplayStyle = ToolStripItemDisplayStyle.Image;
-            this.Button_SmallRatio.Image = (Image)Resources._2108;
+            this.Button_SmallRatio.Image = Resources._2108;
             this.Button_SmallRatio.ImageScaling = ToolStripItemImageScaling.None;
             this.Button_SmallRatio.ImageTransparentColor = Color.Magenta;
             this.Button_SmallRatio.Name = "Button_SmallRatio";
@@ -1198,7 +1196,7 @@ namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Forms.PrintPreview
             this.Button_FitWidthRatio.CheckOnClick = true;
             this.Button_FitWidthRatio.CheckState = Settings.Default.IsFitWidth;
             this.Button_FitWidthRatio.DisplayStyle = ToolStripItemDisplayStyle.Image;
-            this.Button_FitWidthRatio.Image = (Image)Resources._2109;
+            this.Button_FitWidthRatio.Image = Resources._2109;
             this.Button_FitWidthRatio.ImageScaling = ToolStripItemImageScaling.None;
             this.Button_FitWidthRatio.ImageTransparentColor = Color.Magenta;
             this.Button_FitWidthRatio.Name = "Button_FitWidthRatio";
@@ -1209,7 +1207,7 @@ namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Forms.PrintPreview
             this.Button_FitWindowRatio.CheckOnClick = true;
             this.Button_FitWindowRatio.CheckState = Settings.Default.IsFitWindow;
             this.Button_FitWindowRatio.DisplayStyle = ToolStripItemDisplayStyle.Image;
-            this.Button_FitWindowRatio.Image = (Image)Resources._2511;
+            this.Button_FitWindowRatio.Image = Resources._2511;
             this.Button_FitWindowRatio.ImageScaling = ToolStripItemImageScaling.None;
             this.Button_FitWindowRatio.ImageTransparentColor = Color.Magenta;
             this.Button_FitWindowRatio.Name = "Button_FitWindowRatio";
