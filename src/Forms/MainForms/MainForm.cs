@@ -1807,18 +1807,18 @@ namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Forms.MainForms
             this.Control_PrintPreview.TabForward = false;
 
             //順番保持
-            int[] preselectflg = null;
+            int[] preselected = null;
             //タブバー
             ToolStrip[] tabs ={ ToolBar_Printer, ToolBar_Print, ToolBar_Support, ToolBar_Template };
 
             //ツールバーの順番決定
             ToolStripItem[][] items = new ToolStripItem[tabs.Length][];
             // Each toolbar's navigable items are its enabled, visible items other than separators
-            // and labels, plus the overflow button when shown. preselectflg records the toolbar
+            // and labels, plus the overflow button when shown. preselected records the toolbar
             // and position of the selected item.
             for (int i = 0; i < tabs.Length; i++)
             {
-                List<ToolStripItem> tooltiplst = new List<ToolStripItem>();
+                List<ToolStripItem> itemlist = new List<ToolStripItem>();
                 for (int j = 0; j < tabs[i].Items.Count; j++)
                 {
                     ToolStripItem item = tabs[i].Items[j];
@@ -1827,10 +1827,10 @@ namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Forms.MainForms
                     {
                         if (item.Enabled && item.Visible)
                         {
-                            tooltiplst.Add(item);
+                            itemlist.Add(item);
                             if (item.Selected)
                             {
-                                preselectflg = new int[] { i, tooltiplst.Count - 1 };
+                                preselected = new int[] { i, itemlist.Count - 1 };
                             }
                         }
                     }
@@ -1838,13 +1838,13 @@ namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Forms.MainForms
 
                 if (tabs[i].OverflowButton.Enabled && tabs[i].OverflowButton.Visible)
                 {
-                    tooltiplst.Add(tabs[i].OverflowButton);
+                    itemlist.Add(tabs[i].OverflowButton);
                     if (tabs[i].OverflowButton.Selected)
                     {
-                        preselectflg = new int[] { i, tooltiplst.Count - 1 };
+                        preselected = new int[] { i, itemlist.Count - 1 };
                     }
                 }
-                items[i] = tooltiplst.ToArray();
+                items[i] = itemlist.ToArray();
             }
 
             //FIrstアイテム
@@ -1852,7 +1852,7 @@ namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Forms.MainForms
             {
                 // With a toolbar item already selected, Alt moves focus out of the toolbars.
                 // Otherwise it goes to the printer combo, if that is usable.
-                if (preselectflg != null)
+                if (preselected != null)
                 {
                     ToolBar_Printer.Select();
                     this.SelectNextControl(this.ActiveControl, true, true, true, true);
@@ -1884,65 +1884,65 @@ namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Forms.MainForms
             }
 
             //ProcessDilogKey WM_KEYDOWNで来た向きをキャンセル
-            if (_shortcutKeys.Equals(keyData, Keys.Tab) && preselectflg == null && splitContainer1.Focused)
+            if (_shortcutKeys.Equals(keyData, Keys.Tab) && preselected == null && splitContainer1.Focused)
             {
                 Control_PrintPreview.TabForward = true;
                 return false;
             }
 
-            if (preselectflg == null)
+            if (preselected == null)
             {
                 return false;
             }
             
             //次のアイテム（shiftは一つ前のアイテム）
-            int[] selectflg = null;
+            int[] toselect = null;
             if (_shortcutKeys.Equals(keyData, Keys.Tab))
             {
                 //同じツール帯の次のアイテム
-                if (preselectflg[1] + 1 < items[preselectflg[0]].Length)
+                if (preselected[1] + 1 < items[preselected[0]].Length)
                 {
-                    selectflg = new int[] { preselectflg[0], preselectflg[1] + 1 };
+                    toselect = new int[] { preselected[0], preselected[1] + 1 };
                 }
                 else 
                 {
-                    selectflg = new int[] { preselectflg[0], 0 };
+                    toselect = new int[] { preselected[0], 0 };
                 }
             }
             else if (_shortcutKeys.Equals(keyData, Keys.LButton | Keys.Back | Keys.Control))
             {
                 //次のツール帯に移動する
-                if (preselectflg[0] + 1 < items.Length)
+                if (preselected[0] + 1 < items.Length)
                 {
-                    selectflg = new int[] { preselectflg[0] + 1, 0 };
+                    toselect = new int[] { preselected[0] + 1, 0 };
                 }
                 else
                 {
-                    selectflg = new int[] { 0, 0 };
+                    toselect = new int[] { 0, 0 };
                 }
             }
             else if (_shortcutKeys.Equals(keyData, Keys.LButton | Keys.Back | Keys.Shift))
             {
                 //一つ前の
-                if (0 <= preselectflg[1] - 1)
+                if (0 <= preselected[1] - 1)
                 {
-                    selectflg = new int[] { preselectflg[0], preselectflg[1] - 1 };
+                    toselect = new int[] { preselected[0], preselected[1] - 1 };
                 }
                 else
                 {
-                    selectflg = new int[] { preselectflg[0], items[preselectflg[0]].Length - 1 };
+                    toselect = new int[] { preselected[0], items[preselected[0]].Length - 1 };
                 }
             }
             else if (_shortcutKeys.Equals(keyData, Keys.LButton | Keys.Back | Keys.Shift | Keys.Control))
             {
                 //前のツール帯に移動する
-                if (0 <= preselectflg[0] - 1)
+                if (0 <= preselected[0] - 1)
                 {
-                    selectflg = new int[] { preselectflg[0] - 1, items[preselectflg[0] - 1].Length - 1 };
+                    toselect = new int[] { preselected[0] - 1, items[preselected[0] - 1].Length - 1 };
                 }
                 else
                 {
-                    selectflg = new int[] { items.Length - 1, items[items.Length - 1].Length - 1 };
+                    toselect = new int[] { items.Length - 1, items[items.Length - 1].Length - 1 };
                 }
             }
             else
@@ -1950,15 +1950,15 @@ namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Forms.MainForms
                 return false;
             }
 
-            if (selectflg == null)
+            if (toselect == null)
             {
                 return false;
             }
                     
-            object nextitem = items[selectflg[0]][selectflg[1]];
+            ToolStripItem nextitem = items[toselect[0]][toselect[1]];
 
-            tabs[selectflg[0]].Focus();
-            ((ToolStripItem)nextitem).Select();
+            tabs[toselect[0]].Focus();
+            nextitem.Select();
             if (nextitem is ToolStripBetterComboBox)
             {
                 ((ToolStripBetterComboBox)nextitem).Focus();
@@ -1967,7 +1967,7 @@ namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Forms.MainForms
             return true;
         }
 
-        private bool DoTheOprationOfTheShortCut(Keys keyData)
+        private bool DoTheOperationOfTheShortCut(Keys keyData)
         {
             // Toolbar navigation is tried first, so the Tab combinations are never taken by the
             // shortcuts below. The first match wins.
@@ -2101,7 +2101,7 @@ namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Forms.MainForms
         protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
         {
             //処理があった時はReturn
-            if (this.DoTheOprationOfTheShortCut(keyData))
+            if (this.DoTheOperationOfTheShortCut(keyData))
             {
                 Log.LocalInfoWriteline("ProcessCmdKey Keys = " + ((int)keyData));
                 return true;
