@@ -1790,16 +1790,14 @@ namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Forms.MainForms
         #region ショートカットキー
         private bool ShortCutOfTheToolBar(Keys keyData)
         {
-            // LButton|Back is 1|8 = 9, which is the value of Keys.Tab, so these combinations are
-            // Tab, Shift+Tab, Ctrl+Tab and Ctrl+Shift+Tab. RButton|ShiftKey is 2|16 = 18, which is
-            // the value of Keys.Menu, so the last one is the Alt key pressed on its own and
-            // carrying the Alt modifier. Any other key returns false here, so the remaining
-            // shortcuts still get their turn.
+            // These combinations are Tab, Shift+Tab, Ctrl+Tab and Ctrl+Shift+Tab, and the Alt key
+            // (Menu) pressed on its own and carrying the Alt modifier. Any other key returns false
+            // here, so the remaining shortcuts still get their turn.
             if (!_shortcutKeys.Equals(keyData, Keys.Tab)
-                && !_shortcutKeys.Equals(keyData, Keys.LButton | Keys.Back | Keys.Shift)
-                && !_shortcutKeys.Equals(keyData, Keys.LButton | Keys.Back | Keys.Control)
-                && !_shortcutKeys.Equals(keyData, Keys.LButton | Keys.Back | Keys.Shift | Keys.Control)
-                && !_shortcutKeys.Equals(keyData, Keys.RButton | Keys.ShiftKey | Keys.Alt))
+                && !_shortcutKeys.Equals(keyData, Keys.Tab | Keys.Shift)
+                && !_shortcutKeys.Equals(keyData, Keys.Tab | Keys.Control)
+                && !_shortcutKeys.Equals(keyData, Keys.Tab | Keys.Shift | Keys.Control)
+                && !_shortcutKeys.Equals(keyData, Keys.Menu | Keys.Alt))
             {
                 return false;
             }
@@ -1848,7 +1846,7 @@ namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Forms.MainForms
             }
 
             //FIrstアイテム
-            if (_shortcutKeys.Equals(keyData, Keys.RButton | Keys.ShiftKey | Keys.Alt))
+            if (_shortcutKeys.Equals(keyData, Keys.Menu | Keys.Alt))
             {
                 // With a toolbar item already selected, Alt moves focus out of the toolbars.
                 // Otherwise it goes to the printer combo, if that is usable.
@@ -1909,7 +1907,7 @@ namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Forms.MainForms
                     toselect = new int[] { preselected[0], 0 };
                 }
             }
-            else if (_shortcutKeys.Equals(keyData, Keys.LButton | Keys.Back | Keys.Control))
+            else if (_shortcutKeys.Equals(keyData, Keys.Tab | Keys.Control))
             {
                 //次のツール帯に移動する
                 if (preselected[0] + 1 < items.Length)
@@ -1921,7 +1919,7 @@ namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Forms.MainForms
                     toselect = new int[] { 0, 0 };
                 }
             }
-            else if (_shortcutKeys.Equals(keyData, Keys.LButton | Keys.Back | Keys.Shift))
+            else if (_shortcutKeys.Equals(keyData, Keys.Tab | Keys.Shift))
             {
                 //一つ前の
                 if (0 <= preselected[1] - 1)
@@ -1933,7 +1931,7 @@ namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Forms.MainForms
                     toselect = new int[] { preselected[0], items[preselected[0]].Length - 1 };
                 }
             }
-            else if (_shortcutKeys.Equals(keyData, Keys.LButton | Keys.Back | Keys.Shift | Keys.Control))
+            else if (_shortcutKeys.Equals(keyData, Keys.Tab | Keys.Shift | Keys.Control))
             {
                 //前のツール帯に移動する
                 if (0 <= preselected[0] - 1)
