@@ -135,12 +135,12 @@ namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Forms.MainForms
 				if( paddedWidth < label_CancelPrint.Width )
 				{
 					// Cut string
-					int fontHight = label_CancelPrint.Height;
+					int fontHeight = label_CancelPrint.Height;
 					// AutoSize must be off before the fixed width and height take effect, letting
 					// the text wrap over up to three lines.
 					label_CancelPrint.AutoSize = false;
 					label_CancelPrint.Width = paddedWidth;
-					label_CancelPrint.Height = fontHight*3;
+					label_CancelPrint.Height = fontHeight*3;
 				}
 				// For example, with paddedWidth 240 and a label 100 wide, Left becomes
 				// Padding.Left + 70.
@@ -162,7 +162,7 @@ namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Forms.MainForms
 			}
 		}
 
-		#region Wondows control events
+		#region Windows control events
 		private void CancelPrint_Load(object sender, System.EventArgs e)
 		{
 		}
