@@ -525,7 +525,7 @@ namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Forms.PrintConfig
 
         private void RButton_Booklet_CheckedChanged(object sender, EventArgs e)
         {
-            ChangeBoookletDuplexImage();
+            ChangeBookletDuplexImage();
             ComboBox_SelectDuplex.Invalidate();
         }
 
@@ -639,7 +639,7 @@ namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Forms.PrintConfig
                     RButton_Nup.Checked = true;
                     RButton_Booklet.Checked = false;
 
-                    ChangeBoookletDuplexImage();
+                    ChangeBookletDuplexImage();
                     ComboBox_SelectDuplex.Invalidate();
 
                     EP_NupSheetType sheet = _nupdlg.NupSheet;
@@ -685,7 +685,7 @@ namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Forms.PrintConfig
                     // Booketが垂直の場合は、2ページずつ水平の紙に印刷する
                     _isOutputPaperLandscape = !_isPageLandscape;
                     // Booklet is checked by now, so the rebuild leaves only the short-edge entry.
-                    ChangeBoookletDuplexImage();
+                    ChangeBookletDuplexImage();
                     ComboBox_SelectDuplex.Invalidate();
 
                     RButton_Booklet.Image = _bookletdlg.SelectedBookletImageIcon;
@@ -711,7 +711,7 @@ namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Forms.PrintConfig
                     ((System.Drawing.Bitmap)RButton_Nup.Image).MakeTransparent(System.Drawing.Color.Black);
                     RButton_Booklet.Image = Properties.Resources._2202;
                     ((System.Drawing.Bitmap)RButton_Booklet.Image).MakeTransparent(System.Drawing.Color.Black);
-                    ChangeBoookletDuplexImage();
+                    ChangeBookletDuplexImage();
                     ComboBox_SelectDuplex.Invalidate();
                     if (_isOutputPaperLandscape != _isPageLandscape)
                     {
@@ -733,7 +733,7 @@ namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Forms.PrintConfig
             // DuplexChangedEvent while _isTemplateChanged is true.
             _duplex = template.PrintSetting.duplex;
             // Items 0, 1 and 2 are None, long edge and short edge, as built in
-            // ChangeBoookletDuplexImage. Booklet mode, no duplex, or fewer than three entries all
+            // ChangeBookletDuplexImage. Booklet mode, no duplex, or fewer than three entries all
             // take index 0: None, or short edge in booklet mode.
             if (_canDuplex && !template.EP_LayoutPrint.Equals(EP_LayoutPrintType.Booklet))
             {
@@ -849,11 +849,11 @@ namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Forms.PrintConfig
             // A blank template drives both capability setups with no duplex and no papers. This
             // leaves one duplex entry and only the blank paper entry, and both are then selected
             // at index 0.
-            EP_Template dummylayoutprint = new EP_Template();
-            ChangeDuplexSupport(_canDuplex, dummylayoutprint);
+            EP_Template dummytemplate = new EP_Template();
+            ChangeDuplexSupport(_canDuplex, dummytemplate);
             // The list must exist before ChangeOutputPaperSupport, which clears it.
             _outputpapers = new List<EP_PaperType>();
-            ChangeOutputPaperSupport(new List<EP_PaperType>(), null, dummylayoutprint);
+            ChangeOutputPaperSupport(new List<EP_PaperType>(), null, dummytemplate);
             ComboBox_SelectDuplex.SelectedIndex = 0;
             Combobox_SelectOutputPaper.SelectedIndex = 0;
         }
@@ -871,7 +871,7 @@ namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Forms.PrintConfig
                 // When duplex returns, booklet is enabled again and the list is rebuilt: all three
                 // entries, or short edge only in booklet mode.
                 RButton_Booklet.Enabled = true;
-                ChangeBoookletDuplexImage();
+                ChangeBookletDuplexImage();
             }
             else
             {
@@ -969,7 +969,7 @@ namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Forms.PrintConfig
         /// <summary>
         /// 片面・両面印刷のイメージを変更
         /// </summary>
-        private void ChangeBoookletDuplexImage()
+        private void ChangeBookletDuplexImage()
         {
             // The selection is carried over by position, not by text. Example: long edge at 1
             // stays at 1 when the full list is rebuilt. Booklet mode lists only short edge, so it
@@ -1072,7 +1072,7 @@ namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Forms.PrintConfig
                 ((System.Drawing.Bitmap)RButton_Nup.Image).MakeTransparent(System.Drawing.Color.Black);
                 RButton_Booklet.Image = Properties.Resources._2202;
                 ((System.Drawing.Bitmap)RButton_Booklet.Image).MakeTransparent(System.Drawing.Color.Black);
-                ChangeBoookletDuplexImage();
+                ChangeBookletDuplexImage();
                 ComboBox_SelectDuplex.Invalidate();
                 // Without a layout, the output sheet follows the page.
                 if (_isOutputPaperLandscape != _isPageLandscape)
@@ -1242,7 +1242,7 @@ namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Forms.PrintConfig
 
                     // Booklet is already unchecked here, so the rebuild restores the full duplex
                     // list.
-                    ChangeBoookletDuplexImage();
+                    ChangeBookletDuplexImage();
                     ComboBox_SelectDuplex.Invalidate();
                     
                     _layoutprint = EP_LayoutPrintType.Nup;
@@ -1393,7 +1393,7 @@ namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Forms.PrintConfig
                     // Booketが垂直の場合は、2ページずつ水平の紙に印刷する
                     _isOutputPaperLandscape = !_isPageLandscape;
                     // Booklet is checked by now, so the rebuild leaves only the short-edge entry.
-                    ChangeBoookletDuplexImage();
+                    ChangeBookletDuplexImage();
                     ComboBox_SelectDuplex.Invalidate();
 
                     RButton_Booklet.Image = _bookletdlg.SelectedBookletImageIcon;
