@@ -290,11 +290,11 @@ namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Forms.PrintConfig
                         _isOutputPaperLandscape = _isPageLandscape;
                         break;
                     case EP_LayoutPrintType.Nup:
-                        switch ((int)_nup.NupSheet)
+                        switch (_nup.NupSheet)
                         {
-                            case 2:
-                            case 6:
-                            case 8:
+                            case EP_NupSheetType.Sheet2up:
+                            case EP_NupSheetType.Sheet6up:
+                            case EP_NupSheetType.Sheet8up:
                                 _isOutputPaperLandscape = !_isPageLandscape;
                                 break;
                             default:
