@@ -72,7 +72,6 @@ namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Forms.PrintConfig
         {
             get
             {
-                Image ret = null;
                 EP_BookletBindingType bookletBinding;
 
                 // ページ割付情報編集Dialogが「Null」の時
@@ -88,9 +87,7 @@ namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Forms.PrintConfig
                 }
 
                 // 対応する表示アイコンを取得
-                ret = EasyPrint_Common.GetBookletImageIcon(bookletBinding);
-
-                return ret;
+                return EasyPrint_Common.GetBookletImageIcon(bookletBinding);
             }
         }
 
@@ -140,8 +137,7 @@ namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Forms.PrintConfig
         public DialogResult ShowDialog(IWin32Window owner)
         {
             // Creates the dialog on first use and hands it the proxy's current settings.
-            DialogResult result = this.BookletDialog.ShowDialog(owner);
-            return result;
+            return this.BookletDialog.ShowDialog(owner);
         }
         #endregion
 

@@ -100,9 +100,7 @@ namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Forms.PrintConfig
             get
             {
                 // 対応する表示アイコンを取得
-                Image ret = EasyPrint_Common.GetNupImageIcon(this.NupSheet, this._isPageLandscape);
-
-                return ret;
+                return EasyPrint_Common.GetNupImageIcon(this.NupSheet, this._isPageLandscape);
             }
         }
 
@@ -153,8 +151,7 @@ namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Forms.PrintConfig
         public DialogResult ShowDialog(IWin32Window owner)
         {
             // Creates the dialog on first use and hands it the proxy's current settings.
-            DialogResult result = this.NupDialog.ShowDialog(owner);
-            return result;
+            return this.NupDialog.ShowDialog(owner);
         }
         #endregion
 
