@@ -22,7 +22,7 @@ namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Forms.PrintConfig
         /// getSelectedMacros and getStringMacros, so reordering or inserting one here shifts every
         /// mapping.
         /// </summary>
-        private static readonly string[] _myformat = 
+        private static readonly string[] _dateFormats = 
             new string[]
         {
             "d",
@@ -67,7 +67,7 @@ namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Forms.PrintConfig
             // One instant is captured so that every sample line shows the same moment, formatted
             // with the current culture.
             DateTime dt = DateTime.Now;
-            foreach (string s in _myformat)
+            foreach (string s in _dateFormats)
             {
                 Listbox_SelectDateFormat.Items.Add(dt.ToString(s));
             }
