@@ -1577,9 +1577,9 @@ namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Forms.MainForms
         {
             this.Combobox_SelectPrinter.BeginUpdate();
 
-            foreach (string driver in printers.Keys)
+            foreach (string printer in printers.Keys)
             {
-                this.AddPrinter(driver);
+                this.AddPrinter(printer);
             }
 
             this.Combobox_SelectPrinter.EndUpdate();
@@ -1592,12 +1592,12 @@ namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Forms.MainForms
         /// <summary>
         /// ドライバが変換ドライバかを判定
         /// </summary>
-        /// <param name="printername"></param>
+        /// <param name="drivername"></param>
         /// <returns></returns>
-        private bool IsImageConverter(string printername)
+        private bool IsImageConverter(string drivername)
         {
             bool isTrue = false;
-            if (string.Compare(printername, EasyPrint_Common.EMFWRITER_NAME) == 0)
+            if (string.Compare(drivername, EasyPrint_Common.EMFWRITER_NAME) == 0)
             {
                 isTrue = true;
             }
