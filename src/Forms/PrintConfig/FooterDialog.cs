@@ -477,10 +477,10 @@ namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Forms.PrintConfig
 				// index; selecting it reloads the fields through the selection handler.
 				if (0 <= location)
 				{
-					EP_FooterType download = GetNowFooterType();
-					Listbox_SelectFooter.Items.Insert(location, download);
+					EP_FooterType saved = GetNowFooterType();
+					Listbox_SelectFooter.Items.Insert(location, saved);
 					Listbox_SelectFooter.Items.Remove(footer);
-					Listbox_SelectFooter.SelectedItem = download;
+					Listbox_SelectFooter.SelectedItem = saved;
 				}
 			}
 		}

@@ -477,10 +477,10 @@ namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Forms.PrintConfig
 				// index; selecting it reloads the fields through the selection handler.
 				if (0 <= location)
 				{
-					EP_HeaderType download = GetNowHeaderType();
-					Listbox_SelectHeader.Items.Insert(location, download);
+					EP_HeaderType saved = GetNowHeaderType();
+					Listbox_SelectHeader.Items.Insert(location, saved);
 					Listbox_SelectHeader.Items.Remove(header);
-					Listbox_SelectHeader.SelectedItem = download;
+					Listbox_SelectHeader.SelectedItem = saved;
 				}
 			}
 		}

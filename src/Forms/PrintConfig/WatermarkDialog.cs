@@ -606,10 +606,10 @@ namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Forms.PrintConfig
 				// selecting it reloads the fields through the selection handler.
 				if (0 <= location)
 				{
-					EP_WatermarkType download = GetNowWatermarkType();
-					Listbox_SelectWatermark.Items.Insert(location, download);
+					EP_WatermarkType saved = GetNowWatermarkType();
+					Listbox_SelectWatermark.Items.Insert(location, saved);
 					Listbox_SelectWatermark.Items.Remove(watermark);
-					Listbox_SelectWatermark.SelectedItem = download;
+					Listbox_SelectWatermark.SelectedItem = saved;
 				}
 			}
 		}
