@@ -127,13 +127,13 @@ namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint
         {
             bool result = false;
             //インストールされているプリンタから、よむだプリンタ(EasyPrint:EMFWriter）を探す
-            foreach (string Printer in PrinterSettings.InstalledPrinters)
+            foreach (string printer in PrinterSettings.InstalledPrinters)
             {
                 try
                 {
                     // A printer whose info cannot be read is logged and skipped rather than
                     // aborting the search.
-                    WIN32API.PRINTER_INFO_2 printerInfo = WIN32API.GetPrinterInfo(Printer);	//プリンタ情報取得
+                    WIN32API.PRINTER_INFO_2 printerInfo = WIN32API.GetPrinterInfo(printer);	//プリンタ情報取得
                     if (string.Compare(printerInfo.pDriverName, EasyPrint_Common.EMFWRITER_NAME) == 0)
                     {
                         result = true;
@@ -143,36 +143,36 @@ namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint
                 catch (Exception ex)
                 {
                     Log.StackTrace(ex);
-                    Log.LocalInfoWriteline("GetPrinterInfo Error, printer=" + Printer);
+                    Log.LocalInfoWriteline("GetPrinterInfo Error, printer=" + printer);
                 }
             }
 
             if (result)
             {
                 //パスが同じかチェックする
-                string spoolpath1 = EasyPrint_Common.EP_USERDIR + EasyPrint_Common.EP_IMAGECONVDIR;
+                string appSpoolPath = EasyPrint_Common.EP_USERDIR + EasyPrint_Common.EP_IMAGECONVDIR;
                 // The combined user and conversion folder path starts and ends with a backslash;
                 // both are trimmed so it matches the driver's registry value, for example "\A\B\"
                 // becomes "A\B".
-                spoolpath1 = spoolpath1.Substring(1);	//先頭の'\'を取る
-                spoolpath1 = spoolpath1.Substring(0, spoolpath1.Length - 1);	//最後の'\'を取る
-                string emfwterRegKey = Properties.Settings.Default.EPD_EMFWriterRegKey;
-                RegistryKey regKey1 = Registry.LocalMachine.OpenSubKey(emfwterRegKey, false);
-                if (regKey1 != null)
+                appSpoolPath = appSpoolPath.Substring(1);	//先頭の'\'を取る
+                appSpoolPath = appSpoolPath.Substring(0, appSpoolPath.Length - 1);	//最後の'\'を取る
+                string emfwriterRegKey = Properties.Settings.Default.EPD_EMFWriterRegKey;
+                RegistryKey regKey = Registry.LocalMachine.OpenSubKey(emfwriterRegKey, false);
+                if (regKey != null)
                 {
-                    string spoolpath2 = (string)regKey1.GetValue(EasyPrint_Common.REGKEY_SPOOLFOLDER);
+                    string driverSpoolPath = (string)regKey.GetValue(EasyPrint_Common.REGKEY_SPOOLFOLDER);
                     // Case-insensitive compare; a missing registry value gives null and therefore
                     // counts as a mismatch.
-                    if (string.Compare(spoolpath1, spoolpath2, true) != 0)
+                    if (string.Compare(appSpoolPath, driverSpoolPath, true) != 0)
                     {
-                        Log.FatalMSG("Spool path is not correct.( appspool=" + spoolpath1 + ", spoolpath=" + spoolpath2 + " )");
+                        Log.FatalMSG("Spool path is not correct.( appspool=" + appSpoolPath + ", spoolpath=" + driverSpoolPath + " )");
                         result = false;
                     }
-                    regKey1.Close();
+                    regKey.Close();
                 }
                 else
                 {
-                    Log.FatalMSG("Registry key( " + emfwterRegKey + " ) is not found.");
+                    Log.FatalMSG("Registry key( " + emfwriterRegKey + " ) is not found.");
                     result = false;
                 }
 
@@ -237,8 +237,8 @@ namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint
                 //デフォルトのファイルをコピーする
                 if (Directory.Exists(sourceDir))
                 {
-                    DirectoryInfo diSpace1 = new DirectoryInfo(sourceDir);
-                    foreach (FileInfo fi in diSpace1.GetFiles())
+                    DirectoryInfo sourceDirInfo = new DirectoryInfo(sourceDir);
+                    foreach (FileInfo fi in sourceDirInfo.GetFiles())
                     {
                         File.Copy(fi.FullName, targetDir + fi.Name, false);
                     }
@@ -255,8 +255,8 @@ namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint
                 //デフォルトのファイルをコピーする
                 if (Directory.Exists(sourceDir1))
                 {
-                    DirectoryInfo diSpace1 = new DirectoryInfo(sourceDir1);
-                    foreach (FileInfo fi in diSpace1.GetFiles())
+                    DirectoryInfo sourceDirInfo = new DirectoryInfo(sourceDir1);
+                    foreach (FileInfo fi in sourceDirInfo.GetFiles())
                     {
                         File.Copy(fi.FullName, targetDir + fi.Name, false);
                     }
@@ -264,8 +264,8 @@ namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint
 
                 if (Directory.Exists(sourceDir2))
                 {
-                    DirectoryInfo diSpace1 = new DirectoryInfo(sourceDir2);
-                    foreach (FileInfo fi in diSpace1.GetFiles())
+                    DirectoryInfo sourceDirInfo = new DirectoryInfo(sourceDir2);
+                    foreach (FileInfo fi in sourceDirInfo.GetFiles())
                     {
                         File.Copy(fi.FullName, targetDir + fi.Name, false);
                     }
@@ -307,7 +307,7 @@ namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint
                 // against the driver's registry path.
                 if (os.Version.Major >= 6)
                 {
-                    EasyPrint_Common.SPOOLDIR = EasyPrint_Common.EP_LOCALAPPDATALOW + EasyPrint_Common.EP_USERDIR + EasyPrint_Common.EP_IMAGECONVDIR;;
+                    EasyPrint_Common.SPOOLDIR = EasyPrint_Common.EP_LOCALAPPDATALOW + EasyPrint_Common.EP_USERDIR + EasyPrint_Common.EP_IMAGECONVDIR;
                 }
                 else
                 {
@@ -623,12 +623,12 @@ namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint
             domain.UnhandledException += new UnhandledExceptionEventHandler(TopLevelErrorHandler);
 
             //パラメータ解析
-            string[] arylin = Environment.GetCommandLineArgs();
-            Log.ApplicationParamMSG(arylin);
+            string[] commandLineArgs = Environment.GetCommandLineArgs();
+            Log.ApplicationParamMSG(commandLineArgs);
             try
             {
                 //起動時引数の解析
-                EP_ExeArgs cmds = new EP_ExeArgs(arylin);
+                EP_ExeArgs cmds = new EP_ExeArgs(commandLineArgs);
 
                 //起動する側かされる側か判断
                 if (!CheckProcessAndSendMessage(cmds))	//もう起動されてる方にメッセージ送信
