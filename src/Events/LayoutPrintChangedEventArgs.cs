@@ -4,7 +4,7 @@ using System.Xml.Serialization;
 
 using Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Modules;
 
-using PluginXmlType=Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Modules.Template;
+using Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Modules.Template;
 
 namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Events
 {
@@ -14,26 +14,26 @@ namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Events
     [System.Security.Permissions.PermissionSet(System.Security.Permissions.SecurityAction.InheritanceDemand, Name = "FullTrust"), System.Security.Permissions.PermissionSet(System.Security.Permissions.SecurityAction.LinkDemand, Name = "FullTrust")]
 	public class LayoutPrintChangedEventArgs : EventArgs
 	{
-        private PluginXmlType.EP_LayoutPrintType _layoutprint;
-        private PluginXmlType.EP_NupType _nup;
-        private PluginXmlType.EP_BookletType _booklet;
+        private EP_LayoutPrintType _layoutprint;
+        private EP_NupType _nup;
+        private EP_BookletType _booklet;
         private bool _isCheckModified;
 
         /// <summary>
         /// Read-only after construction, so a handler sees the layout as it was when the event was
         /// raised and cannot change it for other handlers.
         /// </summary>
-        public PluginXmlType.EP_LayoutPrintType LayoutPrint
+        public EP_LayoutPrintType LayoutPrint
         {
             get { return _layoutprint; }
         }
 
-        public PluginXmlType.EP_NupType Nup
+        public EP_NupType Nup
         {
             get { return _nup; }
         }
 
-        public PluginXmlType.EP_BookletType Booklet
+        public EP_BookletType Booklet
         {
             get { return _booklet; }
         }
@@ -54,7 +54,7 @@ namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Events
         /// <param name="nup">変更後の面付設定</param>
         /// <param name="booklet">変更後の小冊子設定</param>
         /// <param name="isCheckModified">チェック状態の変更によるものか</param>
-        public LayoutPrintChangedEventArgs(PluginXmlType.EP_LayoutPrintType layoutprint, PluginXmlType.EP_NupType nup, PluginXmlType.EP_BookletType booklet, bool isCheckModified)
+        public LayoutPrintChangedEventArgs(EP_LayoutPrintType layoutprint, EP_NupType nup, EP_BookletType booklet, bool isCheckModified)
         {
             // Values are stored as passed; no null or range check is made, so a handler must
             // accept whatever the sender supplied.
