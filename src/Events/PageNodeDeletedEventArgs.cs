@@ -17,7 +17,7 @@ namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Events
 
         #endregion
 
-        #region contextor
+        #region constructor
 
         /// <summary>
         /// Copies the items into a new list, so the caller can clear or reuse its own list after

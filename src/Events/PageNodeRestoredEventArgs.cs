@@ -139,11 +139,11 @@ namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Events
 		/// The third parameter becomes IsCheckModified; handlers rely on it to tell a real edit
 		/// from a refresh.
 		/// </summary>
-		public BookletChangedEventArgs(bool isPreview, Modules.Template.EP_BookletType booklet, bool isCheckModifie)
+		public BookletChangedEventArgs(bool isPreview, Modules.Template.EP_BookletType booklet, bool isCheckModified)
 		{
 			this._isPreview = isPreview;
 			this._booklet = booklet;
-			this._isCheckModified = isCheckModifie;
+			this._isCheckModified = isCheckModified;
 
 		}
 	}

@@ -23,7 +23,7 @@ namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Events
 
         #endregion
 
-        #region contextor
+        #region constructor
 
         /// <summary>
         /// Neither argument is checked; a null list is stored as it is.

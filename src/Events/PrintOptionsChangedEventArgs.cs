@@ -49,13 +49,13 @@ namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Events
 		/// <summary>
 		/// IsCheckModified keeps the flag exactly as passed in.
 		/// </summary>
-		public PrintOptionsChangedEventArgs (EP_Effects effects, EP_PrintLocation location, EP_PrintLayer layer, bool isCheckModifie)
+		public PrintOptionsChangedEventArgs (EP_Effects effects, EP_PrintLocation location, EP_PrintLayer layer, bool isCheckModified)
 		{
 			_effects = effects;
 			_location = location;
 			_layer = layer;
 
-            _isCheckModified = isCheckModifie;
+            _isCheckModified = isCheckModified;
 		}
 
 		#endregion
