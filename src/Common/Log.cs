@@ -21,16 +21,16 @@ namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Common
 		private const string FormatMessage = "[MSG]";
 		private const string StartWindowMessage = "[WindowStart]";
 		private const string EndWindowMessage = "[WindowEnd]";
-		private const string StartPublicMassage = ">>";
+		private const string StartPublicMessage = ">>";
 		private const string EndPublicMessage = "<<";
 		private const string PublicInfoMessage = "  ";
 		private const string WarningInfoMessage = "  ";
-		private const string StartLocalMassage = ">>>>";
+		private const string StartLocalMessage = ">>>>";
 		private const string EndLocalMessage = "<<<<";
 		private const string LocalInfoMessage = "----";
 		private const string ErrorMessage = "[Error]";
 		private const string SendMessage = "[SEND] ";
-		private const string RecieveMessage = "[RCV] ";
+		private const string ReceiveMessage = "[RCV] ";
 		private const string SourceObjectMessage = "[SRC] ";
 		private const string FromObjectMessage = "[FROM] ";
 		private const string ValueMessage = "[Value] ";
@@ -51,10 +51,7 @@ namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Common
             // Always returns an empty string.
             get
             {
-                string dirname = string.Empty;
-
-
-                return dirname;
+                return string.Empty;
             }
         }
 
@@ -255,7 +252,7 @@ namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Common
         /// <param name="from"></param>
         /// <param name="eventname"></param>
         /// <param name="value"></param>
-        public static void RecieveEventMethod(Object src, Object from, string eventname, string value)
+        public static void ReceiveEventMethod(Object src, Object from, string eventname, string value)
         {
 
         }

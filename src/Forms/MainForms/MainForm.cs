@@ -820,7 +820,7 @@ namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Forms.MainForms
 
 		public void RecieveEventMethod(object src, object from, string eventname, string value)
 		{
-			Log.RecieveEventMethod(src, from, eventname, value);
+			Log.ReceiveEventMethod(src, from, eventname, value);
 		}
 		
 		#endregion
