@@ -25,7 +25,7 @@ namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Common
         public Keys ScaleDown = Keys.OemMinus | Keys.Control;
         public Keys Zoom_FitWidth = Keys.W | Keys.Control;
         public Keys Zoom_ActualSize = Keys.D0 | Keys.Control;
-        public Keys Zoom_FItPage = Keys.F | Keys.Control;
+        public Keys Zoom_FitPage = Keys.F | Keys.Control;
 
         public bool Equals(Keys keyData, Keys key)
         {

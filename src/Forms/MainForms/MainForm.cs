@@ -2084,7 +2084,7 @@ namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Forms.MainForms
                 return true;
             }
             //ページに合わせる
-            else if (_shortcutKeys.Equals(keyData, _shortcutKeys.Zoom_FItPage))
+            else if (_shortcutKeys.Equals(keyData, _shortcutKeys.Zoom_FitPage))
             {
                 Control_PrintPreview.Zoom_FitPage();
                 return true;
