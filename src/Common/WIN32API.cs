@@ -69,7 +69,7 @@ namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Common
         }
 
         /// <summary>DEVMODE.dmPrintQuality (DMRES_xxx、正の値は dpi)</summary>
-        public enum DEVMODE_RESOLITION : short
+        public enum DEVMODE_RESOLUTION : short
         {
             DMRES_HIGH = -4,
             DMRES_MEDIUM = -3,

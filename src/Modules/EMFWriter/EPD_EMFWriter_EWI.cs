@@ -263,7 +263,7 @@ namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Modules.EMFWriter
 				pi.PageNo		= reader.ReadUInt32();
 				// Only the horizontal resolution is read as the DEVMODE resolution enum; the
 				// vertical one is kept as a plain number.
-				pi.XResolution	= (DEVMODE_RESOLITION)reader.ReadInt16();
+				pi.XResolution	= (DEVMODE_RESOLUTION)reader.ReadInt16();
 				pi.YResolution	= reader.ReadInt16();
 				pi.PaperSize	= (DEVMODE_PAPERSIZE)reader.ReadInt16();
 				pi.PaperWidth	= reader.ReadInt16();

@@ -26,7 +26,7 @@ namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Modules.EMFWriter
         private EPD_EMFWriter_EMI_CommonHeader cmnHeader;
         private EPD_EMFWriter_EWI_PAGEINFO_Flags dwFlags;
         private UInt32 dwPageNo;
-        private WIN32API.DEVMODE_RESOLITION sXResolution;
+        private WIN32API.DEVMODE_RESOLUTION sXResolution;
         private Int16 sYResolution;
         private WIN32API.DEVMODE_PAPERSIZE sPaperSize;
         private Int16 sPaperWidth;
@@ -54,7 +54,7 @@ namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Modules.EMFWriter
             get { return this.dwPageNo; }
             set { this.dwPageNo = value; }
         }
-        public WIN32API.DEVMODE_RESOLITION XResolution
+        public WIN32API.DEVMODE_RESOLUTION XResolution
         {
             get { return this.sXResolution; }
             set { this.sXResolution = value; }
