@@ -239,7 +239,7 @@ namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Common
         // バージョンチェック用フラグ
         public static bool FLAG_ISWIN2000 = false;
 
-        #endregion();
+        #endregion
 
         /// <summary>対応プリンタ名格納ファイル格納文字列</summary>
         static public readonly string EMFWRITER_NAME = Settings.Default.EPD_EMFWriterName;
