@@ -17,7 +17,7 @@ using PrintPreviewControl = Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Forms.P
 
 namespace Tests
 {
-    /// <summary>Issue "Preview and sheet drawing": the sheets, the pages on each, zoom and fit.</summary>
+    /// <summary>Preview and sheet drawing: the sheets, the pages on each, zoom and fit.</summary>
     public class PreviewTests
     {
         /// <summary>An engine on the supported printer with a spooled job of A4 pages 1..n, handed

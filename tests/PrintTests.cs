@@ -16,7 +16,7 @@ using static Tests.MainFormTests;
 
 namespace Tests
 {
-    /// <summary>Issue "Print to the printer": the sheets printed, the printing dialog's cancel and
+    /// <summary>Print to the printer: the sheets printed, the printing dialog's cancel and
     /// the after-print option.</summary>
     public class PrintTests
     {

@@ -19,7 +19,7 @@ using PreviewMode = Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Forms.PrintPrev
 
 namespace Tests
 {
-    /// <summary>Issue "Print settings": what the tabs and their dialogs set in the engine.</summary>
+    /// <summary>Print settings: what the tabs and their dialogs set in the engine.</summary>
     public class SettingsTests
     {
         /// <summary>Works each modal dialog of the type once as a user would; other modal windows

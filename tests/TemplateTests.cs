@@ -14,7 +14,7 @@ using static Tests.MainFormTests;
 
 namespace Tests
 {
-    /// <summary>Issue "Templates": save, select, the modified mark and overwriting.</summary>
+    /// <summary>Templates: save, select, the modified mark and overwriting.</summary>
     public class TemplateTests
     {
         /// <summary>Works the modal windows in turn: a string is typed as the name in the
