@@ -1,5 +1,6 @@
 //------------------------------------------------------------------------------
-// Application and user settings of the program; their values live in App.config.
+// Application and user settings of the program; their defaults are the values given below, and the
+// user settings are kept in user.config.
 //------------------------------------------------------------------------------
 
 namespace Lorvolin.SOLMEVIA.EasyPrintUtility.EasyPrint.Properties {
